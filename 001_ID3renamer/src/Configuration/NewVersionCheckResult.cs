@@ -1,0 +1,10 @@
+namespace ID3renamer.Configuration
+{
+	public enum NewVersionCheckResult
+	{
+		Error,
+		LocalVersionNewer,
+		SameVersions,
+		LocalVersionOlder
+	}
+}

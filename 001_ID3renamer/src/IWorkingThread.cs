@@ -1,0 +1,7 @@
+namespace ID3renamer
+{
+	internal interface IWorkingThread
+	{
+		void Execute();
+	}
+}

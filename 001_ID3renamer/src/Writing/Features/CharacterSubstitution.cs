@@ -1,0 +1,94 @@
+using System;
+using System.Text;
+using ID3renamer.TagClasses;
+using ID3renamer.ProcessingDialog;
+
+namespace ID3renamer.Writing.Features
+{
+    internal class CharacterSubstitution : BasicWriting
+    {
+        /// <summary>
+        /// The character at position i of _from maps to the character at the same position in _to;
+        /// positions past the end of _to delete the character.
+        /// </summary>
+        private string _from;
+        private string _to;
+
+        public CharacterSubstitution(IProcessingDialog dialog, string directory, bool subDirectories, TagsUsage tags, bool confirmations, bool ignoreErrors, FieldsTextsAndUsage TextsAndUsage,
+            string from, string to)
+            : base(dialog, directory, subDirectories, tags, confirmations, ignoreErrors, TextsAndUsage)
+        {
+            _from = from;
+            _to = to;
+        }
+
+        protected override void FillTag1(MP3File FileInfo, int loopCounter)
+        {
+            // A null slot leaves that tag field unassigned here; the slot order is 0 artist, 1
+            // album, 2 title, 3 track, 4 year, 5 genre, 6 comment.
+            if (_fieldsTextsAndUsage[0] != null)
+                FileInfo.ID3v1.Artist = this.ReplaceChars(_fieldsTextsAndUsage[0]);
+            if (_fieldsTextsAndUsage[1] != null)
+                FileInfo.ID3v1.Album = this.ReplaceChars(_fieldsTextsAndUsage[1]);
+            if (_fieldsTextsAndUsage[2] != null)
+                FileInfo.ID3v1.Title = this.ReplaceChars(_fieldsTextsAndUsage[2]);
+            if (_fieldsTextsAndUsage[4] != null)
+                FileInfo.ID3v1.Year = this.ReplaceChars(_fieldsTextsAndUsage[4]);
+            if (_fieldsTextsAndUsage[3] != null)
+            {
+                // ID3v1 stores the track as a byte, so the substituted text is parsed as an
+                // integer; text that fails to parse gives 0, and values above 255 wrap in the
+                // cast, so 300 becomes 44.
+                int trackInt = 0;
+                int.TryParse(ReplaceChars(_fieldsTextsAndUsage[3]), out trackInt);
+                FileInfo.ID3v1.Track = (byte)trackInt;
+            }
+            if (_fieldsTextsAndUsage[5] != null)
+                FileInfo.ID3v1.GenreName = this.ReplaceChars(_fieldsTextsAndUsage[5]);
+            if (_fieldsTextsAndUsage[6] != null)
+                FileInfo.ID3v1.Comment = this.ReplaceChars(_fieldsTextsAndUsage[6]);
+        }
+
+        protected override void FillTag2(MP3File FileInfo, int loopCounter)
+        {
+            if (_fieldsTextsAndUsage[0] != null)
+                FileInfo.ID3v2.Artist = ReplaceChars(_fieldsTextsAndUsage[0]);
+            if (_fieldsTextsAndUsage[1] != null)
+                FileInfo.ID3v2.Album = ReplaceChars(_fieldsTextsAndUsage[1]);
+            if (_fieldsTextsAndUsage[2] != null)
+                FileInfo.ID3v2.Title = ReplaceChars(_fieldsTextsAndUsage[2]);
+            if (_fieldsTextsAndUsage[4] != null)
+                FileInfo.ID3v2.Year = ReplaceChars(_fieldsTextsAndUsage[4]);
+            if (_fieldsTextsAndUsage[3] != null)
+                FileInfo.ID3v2.Track = ReplaceChars(_fieldsTextsAndUsage[3]);
+            if (_fieldsTextsAndUsage[5] != null)
+                FileInfo.ID3v2.Genre = ReplaceChars(_fieldsTextsAndUsage[5]);
+            if (_fieldsTextsAndUsage[6] != null)
+                FileInfo.ID3v2.Comment = ReplaceChars(_fieldsTextsAndUsage[6]);
+            if (_fieldsTextsAndUsage[7] != null)
+                FileInfo.ID3v2.Composer = ReplaceChars(_fieldsTextsAndUsage[7]);
+            if (_fieldsTextsAndUsage[8] != null)
+                FileInfo.ID3v2.Copyright = ReplaceChars(_fieldsTextsAndUsage[8]);
+            if (_fieldsTextsAndUsage[9] != null)
+                FileInfo.ID3v2.Link = ReplaceChars(_fieldsTextsAndUsage[9]);
+            if (_fieldsTextsAndUsage[10] != null)
+                FileInfo.ID3v2.Language = ReplaceChars(_fieldsTextsAndUsage[10]);
+            if (_fieldsTextsAndUsage[11] != null)
+                FileInfo.ID3v2.Encoder = ReplaceChars(_fieldsTextsAndUsage[11]);
+            if (_fieldsTextsAndUsage[12] != null)
+                FileInfo.ID3v2.DiscNumber = ReplaceChars(_fieldsTextsAndUsage[12]);
+        }
+
+        private string ReplaceChars(string s)
+        {
+            // Replacements run one mapping pair at a time over the whole string, so later pairs
+            // see earlier output. With _from "ab" and _to "bc", "ab" becomes "bb" after the first
+            // pass and "cc" after the second. With _from "_-" and _to " ", "a_b-c" becomes "a bc".
+            StringBuilder sb = new StringBuilder(s);
+            for (int i = 0; i < _from.Length; i++)
+                sb = sb.Replace(_from[i].ToString(), (i < _to.Length) ? _to[i].ToString() : string.Empty);
+
+            return sb.ToString();
+        }
+    }
+}
