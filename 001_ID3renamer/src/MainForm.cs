@@ -272,31 +272,31 @@ namespace ID3renamer
             FieldsTextsAndUsage fields = new FieldsTextsAndUsage();
 
             if (chBArtist.Checked)
-                fields[Tags.Artist] = tbArtist.Text;
+                fields[FieldsTextsAndUsage.Artist] = tbArtist.Text;
             if (chBAlbum.Checked)
-                fields[Tags.Album] = tbAlbum.Text;
+                fields[FieldsTextsAndUsage.Album] = tbAlbum.Text;
             if (chBTitle.Checked)
-                fields[Tags.Title] = tbTitle.Text;
+                fields[FieldsTextsAndUsage.Title] = tbTitle.Text;
             if (chBTrack.Checked)
-                fields[Tags.Track] = tbTrack.Text;
+                fields[FieldsTextsAndUsage.Track] = tbTrack.Text;
             if (chBYear.Checked)
-                fields[Tags.Year] = tbYear.Text;
+                fields[FieldsTextsAndUsage.Year] = tbYear.Text;
             if (chBGenre.Checked)
-                fields[Tags.Genre] = tbGenre.Text;
+                fields[FieldsTextsAndUsage.Genre] = tbGenre.Text;
             if (chBComment.Checked)
-                fields[Tags.Comment] = tbComment.Text;
+                fields[FieldsTextsAndUsage.Comment] = tbComment.Text;
             if (chBComposer.Checked)
-                fields[Tags.Composer] = tbComposer.Text;
+                fields[FieldsTextsAndUsage.Composer] = tbComposer.Text;
             if (chBCopyright.Checked)
-                fields[Tags.Copyright] = tbCopyright.Text;
+                fields[FieldsTextsAndUsage.Copyright] = tbCopyright.Text;
             if (chBLink.Checked)
-                fields[Tags.Link] = tbLink.Text;
+                fields[FieldsTextsAndUsage.Link] = tbLink.Text;
             if (chBLanguage.Checked)
-                fields[Tags.Language] = tbLanguage.Text;
+                fields[FieldsTextsAndUsage.Language] = tbLanguage.Text;
             if (chBEncoder.Checked)
-                fields[Tags.Encoder] = tbEncoder.Text;
+                fields[FieldsTextsAndUsage.Encoder] = tbEncoder.Text;
             if (chBDiscNumber.Checked)
-                fields[Tags.DiscNumber] = tbDiscNumber.Text;
+                fields[FieldsTextsAndUsage.DiscNumber] = tbDiscNumber.Text;
 
             return fields;
         }

@@ -42,7 +42,7 @@ namespace JFolderTree
         
         [PreserveSig()]
         int BindToObject(IntPtr idList, IntPtr bindingContext,
-            ref REFIID refiid, ref IShellFolder folder);
+            ref REFIID refiid, [In, Out] ref IShellFolder folder);
 
         [PreserveSig()]
         int BindToStorage(ref IntPtr idList, IntPtr bindingContext, ref REFIID riid, IntPtr pVoid);
@@ -58,7 +58,7 @@ namespace JFolderTree
  
         [PreserveSig()]
         int GetUIObjectOf(IntPtr hwndOwner, uint cidl, 
-            ref IntPtr apidl, ref REFIID riid, out uint rgfReserved, ref IUnknown ppv);
+            ref IntPtr apidl, ref REFIID riid, out uint rgfReserved, [In, Out] ref IUnknown ppv);
 
         [PreserveSig()]
         int GetDisplayNameOf(IntPtr idList, int flags, ref STRRET strRet);

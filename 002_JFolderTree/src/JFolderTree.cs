@@ -303,7 +303,7 @@ namespace JFolderTree
             {
                 hMenu = cCommon.CreatePopupMenu();
 
-                icm3.QueryContextMenu((uint)(int)hMenu, 0, MIN_SHELL_ID, MAX_SHELL_ID, (uint)(ContextMenuCallTypes.CMF_EXPLORE | ContextMenuCallTypes.CMF_CANRENAME));
+                icm3.QueryContextMenu((uint)(int)hMenu, 0, MIN_SHELL_ID, MAX_SHELL_ID, (uint)(CMF.CMF_EXPLORE | CMF.CMF_CANRENAME));
 
                 int iCmd = cCommon.TrackPopupMenu(hMenu, (int)PopupMenuFlags.TPM_RETURNCMD, pt.X, pt.Y, 0, hwnd, out r);
                 if (iCmd > 0)

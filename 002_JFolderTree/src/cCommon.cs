@@ -73,7 +73,7 @@ namespace JFolderTree
         /// Returns an object's interface on the Desktop Namespace
         /// </summary>
         [DllImport("shell32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern void SHGetDesktopFolder(ref IShellFolder sf);
+        public static extern void SHGetDesktopFolder([In, Out] ref IShellFolder sf);
 
         /// <summary>
         /// Return informatiion about an object in the file system
@@ -432,7 +432,7 @@ namespace JFolderTree
 
             switch (iSizeReq)
             {
-                case (int)JGSizes.dynamic:
+                case (int)JGSizes.lowest:
                     Result = dblSizeInBytes;
                     switch (counter)
                     {
@@ -455,19 +455,19 @@ namespace JFolderTree
                             Format = "F1"; break;
                     }
                     break;
-                case (int)JGSizes.Bytes:
+                case (int)JGSizes.bytes:
                     Result = dblSizeInBytes;
                     ResultStr = " bytes";
                     break;
-                case (int)JGSizes.Kilobytes:
+                case (int)JGSizes.KB:
                     Result = (dblSizeInBytes / 1024);
                     ResultStr = " KB";
                     break;
-                case (int)JGSizes.Megabytes:
+                case (int)JGSizes.MB:
                     Result = (dblSizeInBytes / 1024 / 1024);
                     ResultStr = " MB";
                     break;
-                case (int)JGSizes.Gigabytes:
+                case (int)JGSizes.GB:
                     Result = (dblSizeInBytes / 1024 / 1024 / 1024);
                     ResultStr = " GB";
                     break;

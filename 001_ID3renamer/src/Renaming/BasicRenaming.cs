@@ -11,7 +11,6 @@ using System;
 using ID3renamer.TagClasses;
 using ID3renamer.ProcessingDialog;
 using System.IO;
-using ID3renamer.MP3infoClasses;
 
 namespace ID3renamer.Renaming
 {

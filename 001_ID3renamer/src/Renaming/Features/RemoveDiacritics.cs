@@ -7,7 +7,6 @@
 using System;
 using ID3renamer;
 using ID3renamer.ProcessingDialog;
-using ID3renamer.UsefulFunctions;
 using System.IO;
 using ID3renamer.Utils;
 

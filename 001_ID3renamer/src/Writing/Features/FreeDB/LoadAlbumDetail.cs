@@ -5,7 +5,6 @@
  * titles or extended titles, and the result is read through AlbumInfo.
  */
 using ID3renamer.Configuration;
-using ID3renamer.Formulas;
 using ID3renamer.TagClasses;
 using ID3renamer.ProcessingDialog;
 using System.Text.RegularExpressions;

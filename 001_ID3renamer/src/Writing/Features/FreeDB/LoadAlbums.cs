@@ -7,7 +7,6 @@
  */
 using System.Collections.Generic;
 using ID3renamer.Configuration;
-using ID3renamer.Formulas;
 using ID3renamer.TagClasses;
 using ID3renamer.ProcessingDialog;
 
