@@ -1,7 +1,8 @@
 /*
  * Settings provider of every UserConfig property. The user's settings live in one plain XML file,
  * ID3renamer/settings.xml below the user's application-data folder, one element per saved setting
- * with its serialized text. A setting never saved reads as its DefaultSettingValue. A list of
+ * with its serialized text. A setting never set keeps no element and reads as its
+ * DefaultSettingValue. A list of
  * strings, which the XML serializer cannot take as an interface, is stored as its items.
  */
 using System;
@@ -66,6 +67,9 @@ namespace ID3renamer.Configuration
             XElement settings = LoadSettings();
             foreach (SettingsPropertyValue value in collection)
             {
+                //a setting never set nor read keeps what the file has
+                if (!(value.IsDirty || value.Deserialized) || value.UsingDefaultValue)
+                    continue;
                 XElement saved = new XElement(value.Name);
                 if (IsStringList(value.Property))
                 {

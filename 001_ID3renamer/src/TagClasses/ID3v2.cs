@@ -215,7 +215,7 @@ namespace ID3renamer.TagClasses
             switch (frameEncoding)
             {
                 case 0x00:
-                    return Encoding.Default;    //latin1
+                    return Encoding.GetEncoding("ISO-8859-1");    //latin1
                 case 0x01:
                     return Encoding.GetEncoding("UTF-16");
                 case 0x02:
@@ -223,7 +223,7 @@ namespace ID3renamer.TagClasses
                 case 0x03:
                     return Encoding.UTF8;
                 default:
-                    return Encoding.Default;    //latin1, error in frame fencoding flag
+                    return Encoding.GetEncoding("ISO-8859-1");    //latin1, error in frame fencoding flag
             }
         }
         private byte GetFrameEncodingNumber(Encoding frameEncoding)
