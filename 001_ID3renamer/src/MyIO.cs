@@ -30,6 +30,8 @@ namespace ID3renamer
                 }
             }
 
+            // Listed by name, as Windows lists them; other file systems give no order.
+            f.Sort(StringComparer.OrdinalIgnoreCase);
             return f.ToArray();
         }
 

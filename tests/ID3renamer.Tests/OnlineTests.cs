@@ -72,7 +72,7 @@ namespace ID3renamer.Tests
         public void FreeDB_FindsTheAlbum_ReadsItsDetail_AndWritesItIntoTheFiles()
         {
             string dir = NewFolder();
-            foreach (string name in new[] { "a.mp3", "b.mp3", "c.mp3" }) Mp3(dir, name);
+            foreach (string name in new[] { "c.mp3", "b.mp3", "a.mp3" }) Mp3(dir, name);
             OnUiThread(() =>
             {
                 var albums = new LoadAlbums(Dialog(), dir, false, true, "freedb.freedb.org");
@@ -88,7 +88,7 @@ namespace ID3renamer.Tests
 
                 new WriteInfoFromFreeDBToFiles(Dialog(), dir, false, Both, false, true, Fields(F.Artist, "", F.Title, "", F.Genre, "", F.Comment, ""), info).Execute();
             });
-            string[] listed = MyIO.GetFiles(dir, SearchOption.TopDirectoryOnly);
+            string[] listed = new[] { "a.mp3", "b.mp3", "c.mp3" }.Select(n => Path.Combine(dir, n)).ToArray();
             Assert.Equal(new[] { "First Song", "Second Song", "Third Song" }, listed.Select(f => Read(f).ID3v2.Title));
             Assert.Equal(new[] { "first comment", "second comment", "third comment" }, listed.Select(f => Read(f).ID3v1.Comment));
             Assert.All(listed.Select(Read), f => Assert.Equal(("Sample Artist", "Rock"), (f.ID3v1.Artist, f.ID3v1.GenreName)));

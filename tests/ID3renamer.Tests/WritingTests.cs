@@ -57,7 +57,7 @@ namespace ID3renamer.Tests
             string dir = NewFolder();
             foreach (string name in new[] { "c.mp3", "a.mp3", "b.mp3" }) Mp3(dir, name);
             OnUiThread(() => new BasicWritingTrackFromFileOrder(Dialog(), dir, false, Both, false, true, Fields()).Execute());
-            string[] listed = MyIO.GetFiles(dir, SearchOption.TopDirectoryOnly);
+            string[] listed = new[] { "a.mp3", "b.mp3", "c.mp3" }.Select(n => Path.Combine(dir, n)).ToArray();
             Assert.Equal(new[] { "1", "2", "3" }, listed.Select(f => Read(f).ID3v2.Track));
             Assert.Equal(new byte[] { 1, 2, 3 }, listed.Select(f => Read(f).ID3v1.Track));
         }
@@ -66,11 +66,11 @@ namespace ID3renamer.Tests
         public void TitleFromFile_TakesOneLinePerFile_AndBlankPastTheEnd()
         {
             string dir = NewFolder();
-            foreach (string name in new[] { "a.mp3", "b.mp3", "c.mp3" }) Mp3(dir, name);
+            foreach (string name in new[] { "c.mp3", "a.mp3", "b.mp3" }) Mp3(dir, name);
             string titles = Path.Combine(NewFolder(), "titles.txt");
             File.WriteAllLines(titles, new[] { "One", "Two" });
             OnUiThread(() => new BasicWritingTitleFromFile(Dialog(), dir, false, Both, false, true, Fields(), titles).Execute());
-            string[] listed = MyIO.GetFiles(dir, SearchOption.TopDirectoryOnly);
+            string[] listed = new[] { "a.mp3", "b.mp3", "c.mp3" }.Select(n => Path.Combine(dir, n)).ToArray();
             Assert.Equal(new[] { "One", "Two", "" }, listed.Select(f => Read(f).ID3v2.Title));
             Assert.Equal(new[] { "One", "Two", "" }, listed.Select(f => Read(f).ID3v1.Title));
         }

@@ -84,8 +84,11 @@ namespace ID3renamer.Writing.Features.FreeDB
         {
             // Each worker gets a new ProcessingForm with this form as its creator, which is the
             // window that form disables and re-enables.
-            _loadAlbums = new LoadAlbums(new ProcessingDialog.ProcessingForm(this), _directory, _subDirectories, _ignoreErrors, _freeDBServer);
-            _loadAlbums.Execute();
+            using (ProcessingForm pf = new ProcessingForm(this))
+            {
+                _loadAlbums = new LoadAlbums(pf, _directory, _subDirectories, _ignoreErrors, _freeDBServer);
+                _loadAlbums.Execute();
+            }
 
             // An empty Result leads to a single placeholder row and disabled buttons, so the
             // button handlers never index into an empty Result.
@@ -119,15 +122,21 @@ namespace ID3renamer.Writing.Features.FreeDB
             AlbumBasicInfo basicInfo = _loadAlbums.Result[listView1.SelectedItems[0].Index];
 
             //get detail info about album
-            LoadAlbumDetail detailInfo = new LoadAlbumDetail(new ProcessingForm(this), basicInfo.Category,
-                basicInfo.DiscID, _freeDBServer);
-            // Continue needs one selected row; its index picks the entry from Result. The detail
-            // fetch finishes before AlbumInfo is handed to WriteInfoFromFreeDBToFiles.
-            detailInfo.Execute();
+            LoadAlbumDetail detailInfo;
+            using (ProcessingForm pf = new ProcessingForm(this))
+            {
+                detailInfo = new LoadAlbumDetail(pf, basicInfo.Category,
+                    basicInfo.DiscID, _freeDBServer);
+                // Continue needs one selected row; its index picks the entry from Result. The detail
+                // fetch finishes before AlbumInfo is handed to WriteInfoFromFreeDBToFiles.
+                detailInfo.Execute();
+            }
 
-
-            new WriteInfoFromFreeDBToFiles(new ProcessingForm(this), _directory, _subDirectories, _tags, _confirmations,
-                _ignoreErrors, _fieldsTextsAndUsage, detailInfo.AlbumInfo).Execute();
+            using (ProcessingForm pf = new ProcessingForm(this))
+            {
+                new WriteInfoFromFreeDBToFiles(pf, _directory, _subDirectories, _tags, _confirmations,
+                    _ignoreErrors, _fieldsTextsAndUsage, detailInfo.AlbumInfo).Execute();
+            }
 
             this.Close();
         }
@@ -141,9 +150,13 @@ namespace ID3renamer.Writing.Features.FreeDB
             AlbumBasicInfo basicInfo = _loadAlbums.Result[listView1.SelectedItems[0].Index];
 
             //get detail info about album
-            LoadAlbumDetail detailInfo = new LoadAlbumDetail(new ProcessingForm(this), basicInfo.Category,
-                basicInfo.DiscID, _freeDBServer);
-            detailInfo.Execute();
+            LoadAlbumDetail detailInfo;
+            using (ProcessingForm pf = new ProcessingForm(this))
+            {
+                detailInfo = new LoadAlbumDetail(pf, basicInfo.Category,
+                    basicInfo.DiscID, _freeDBServer);
+                detailInfo.Execute();
+            }
 
             //print info about album
             StringBuilder builder = new StringBuilder();
