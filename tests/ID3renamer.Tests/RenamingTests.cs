@@ -56,6 +56,16 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
+        public void Go_LeavesAFileWithoutTagsAsItIs()
+        {
+            string dir = NewFolder();
+            Mp3(dir, "untagged.mp3");
+            Tagged(dir, "x.mp3", "A", "Tagged", "1");
+            Rename(dir, "%Title");
+            Assert.Equal(new[] { "Tagged.mp3", "untagged.mp3" }, Names(dir));
+        }
+
+        [Fact]
         public void Go_OverwritesExistingTargetOnlyAsTheOptionsSay()
         {
             string dir = NewFolder();

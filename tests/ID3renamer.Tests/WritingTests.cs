@@ -40,6 +40,24 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
+        public void ID3v1_KeepsItsFieldLimits_AndReadsVersion10Comments()
+        {
+            string dir = NewFolder();
+            string mp3 = Mp3(dir, "a.mp3");
+            OnUiThread(() => new BasicWriting(Dialog(), dir, false, TagsUsage.ID3v1, false, true, Fields(F.Title, new string('x', 40), F.Genre, "No Such Genre", F.Track, "300")).Execute());
+            var file = Read(mp3);
+            Assert.Equal((new string('x', 30), "", (byte)44), (file.ID3v1.Title, file.ID3v1.GenreName, file.ID3v1.Track));
+            Assert.Equal(5, file.Duration);
+
+            // An ID3v1.0 tag: a 30-byte comment with no track byte.
+            byte[] data = File.ReadAllBytes(mp3);
+            for (int i = 97; i < 127; i++) data[data.Length - 128 + i] = (byte)'c';
+            File.WriteAllBytes(mp3, data);
+            file = Read(mp3);
+            Assert.Equal((new string('c', 30), (byte)0), (file.ID3v1.Comment, file.ID3v1.Track));
+        }
+
+        [Fact]
         public void Go_ReachesSubfoldersOnlyWhenAsked()
         {
             string dir = NewFolder();

@@ -2,8 +2,8 @@
  * Settings provider of every UserConfig property. The user's settings live in one plain XML file,
  * ID3renamer/settings.xml below the user's application-data folder, one element per saved setting
  * with its serialized text. A setting never set keeps no element and reads as its
- * DefaultSettingValue. A list of
- * strings, which the XML serializer cannot take as an interface, is stored as its items.
+ * DefaultSettingValue. A list of strings, which the XML serializer cannot take as an interface,
+ * is stored as its items.
  */
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace ID3renamer.Controls
 {
-    public partial class FormHeading : UserControl
+    public class FormHeading : UserControl
     {
         private Label lblHeading;
         private Label lblContent;
