@@ -21,7 +21,7 @@ namespace JFolderTreeExample
             status.Items.Add(line);
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
 
-            tree.OnPathChanged += (sender, path) => line.Text = path + (tree.DirectoryIsValid ? "" : " (not a folder)");
+            tree.OnPathChanged += (sender, path) => line.Text = path;
             tree.OnMessage += (sender, message, error) => line.Text = (error ? "Error: " : "") + message;
             tree.OnWaitCursor += (sender, wait) => form.Cursor = wait ? Cursors.WaitCursor : Cursors.Default;
             tree.OnCommandKey += (sender, e) => { if (e.KeyCode == Keys.F2 && tree.TVSelectedItemIsEditable) tree.EditItem(); };
@@ -30,7 +30,8 @@ namespace JFolderTreeExample
             AddButton(buttons, "Delete", () => tree.DeleteSelectedObjects());
             AddButton(buttons, "Rename", () => tree.EditItem());
             AddButton(buttons, "Refresh drives", () => tree.RefreshDriveData());
-            AddButton(buttons, "Show current", () => line.Text = tree.TVSelectedNode == null ? "" : tree.SelectedNodeName + " in " + tree.TVSelectedNode.Path);
+            AddButton(buttons, "Show current", () => line.Text = tree.TVSelectedNode == null ? "" :
+                tree.SelectedNodeName + " in " + tree.TVSelectedNode.Path + (tree.DirectoryIsValid ? "" : " (not a folder)"));
 
             form.Controls.Add(tree);
             form.Controls.Add(buttons);
