@@ -50,6 +50,16 @@ namespace ID3renamer.Tests
             return path;
         }
 
+        /// <summary>An MP3 in dir whose tags BasicWriting wrote, on its own, before it joined dir.</summary>
+        public static string Tagged(string dir, string name, FieldsTextsAndUsage fields, int frames = 200)
+        {
+            string sub = NewFolder();
+            Mp3(sub, name, frames);
+            OnUiThread(() => new ID3renamer.Writing.BasicWriting(Dialog(), sub, false, Both, false, true, fields).Execute());
+            File.Move(Path.Combine(sub, name), Path.Combine(dir, name));
+            return Path.Combine(dir, name);
+        }
+
         public static MP3File Read(string path)
         {
             MP3File file = new MP3File();

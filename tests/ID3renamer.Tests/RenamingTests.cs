@@ -11,14 +11,8 @@ namespace ID3renamer.Tests
 {
     public class RenamingTests
     {
-        static string Tagged(string dir, string name, string artist, string title, string track, int frames = 200)
-        {
-            string sub = NewFolder();
-            Mp3(sub, name, frames);
-            OnUiThread(() => new BasicWriting(Dialog(), sub, false, Both, false, true, Fields(F.Artist, artist, F.Title, title, F.Track, track, F.Album, "Album")).Execute());
-            File.Move(Path.Combine(sub, name), Path.Combine(dir, name));
-            return Path.Combine(dir, name);
-        }
+        static string Tagged(string dir, string name, string artist, string title, string track, int frames = 200) =>
+            Helpers.Tagged(dir, name, Fields(F.Artist, artist, F.Title, title, F.Track, track, F.Album, "Album"), frames);
 
         static void Rename(string dir, string formula, bool overwrite = false, bool sameAudio = false, bool ignoreBlanks = false,
             string folderFormula = "", bool renameFolder = false, SpecialChars chars = null, bool createPaths = false)

@@ -24,12 +24,7 @@ namespace ID3renamer.Tests
             string dir = NewFolder();
             // name, track, title, album, disc
             foreach (var (name, track, title, album, disc) in new[] { ("a.mp3", "3", "Zulu", "A", "2"), ("b.mp3", "9", "Alpha", "B", "1"), ("c.mp3", "1", "Mike", "C", "1") })
-            {
-                string sub = NewFolder();
-                Mp3(sub, name);
-                OnUiThread(() => new BasicWriting(Dialog(), sub, false, Both, false, true, Fields(F.Track, track, F.Title, title, F.Album, album, F.DiscNumber, disc)).Execute());
-                File.Move(Path.Combine(sub, name), Path.Combine(dir, name));
-            }
+                Tagged(dir, name, Fields(F.Track, track, F.Title, title, F.Album, album, F.DiscNumber, disc));
             string playlist = Path.Combine(NewFolder(), "list.m3u");
             OnUiThread(() => new GenerateM3UPlaylist(Dialog(), playlist, dir, Both, new M3UPlaylistOptions((M3UPlaylistSort)sort, M3UPlaylistType.Simple, false), false, true).Execute());
             Assert.Equal(expected, File.ReadAllLines(playlist));
