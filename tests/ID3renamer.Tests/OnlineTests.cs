@@ -13,7 +13,7 @@ using F = ID3renamer.FieldsTextsAndUsage;
 
 namespace ID3renamer.Tests
 {
-    /// <summary>The update check, FreeDB and the Help links against the stand-ins in stubs/.</summary>
+    /// <summary>The update check and FreeDB against the stand-ins in stubs/.</summary>
     public class OnlineTests : IDisposable
     {
         static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
