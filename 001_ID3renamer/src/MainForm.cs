@@ -322,7 +322,7 @@ namespace ID3renamer
             if (onBackground)
             {
                 ThreadStart start = new ThreadStart(ncv.DoAction);
-                new Thread(start).Start();
+                new Thread(start) { IsBackground = true }.Start();
             }
         }
 
@@ -334,6 +334,9 @@ namespace ID3renamer
         /// <param name="showMessageIfNoNewVersion">zobrazovat zpravu o aktualni verzi</param>
         private void PerformNewVersionCheck_Done(NewVersionCheckResult result, string[] resultData, bool showMessageIfNoNewVersion)
         {
+            // the window may have been closed while the check ran
+            if (IsDisposed || !IsHandleCreated)
+                return;
             Invoke(new MethodInvoker(delegate()
             {
                 switch (result)
@@ -349,10 +352,11 @@ namespace ID3renamer
                             MessageBoxes.InfoBox("You're using latest version.");
                         break;
                     case NewVersionCheckResult.LocalVersionOlder:
-                        MessageBoxes.QuestionBox(
+                        if (MessageBoxes.QuestionBox(
                             "There's a new version available: \n" +
                             HelperStuff.WrapStringArray(resultData) +
-                            "\n Do you want to go to site to download it?");
+                            "\n Do you want to go to site to download it?"))
+                            OpenUrl("http://www.tagtool.example/");
                         break;
                 }
             }));
@@ -1481,7 +1485,8 @@ namespace ID3renamer
 
         private void preferencesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new PreferencesForm().ShowDialog();
+            using (PreferencesForm pf = new PreferencesForm())
+                pf.ShowDialog();
         }
 
         /// <summary>

@@ -133,9 +133,8 @@ namespace ID3renamer
 
         private void ShellForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling every close hides nothing and keeps the form; it can only go away with
-            // its owner's process.
-            e.Cancel = true;
+            // The user cannot close it; it goes away with the application or when Windows ends.
+            e.Cancel = (e.CloseReason == CloseReason.UserClosing);
         }
 
         private void ShellForm_Move(object sender, EventArgs e)

@@ -190,7 +190,7 @@ namespace JFolderTree
             df.pFiles = Marshal.SizeOf(df);
             df.pt = pt;
             df.fNC = false;
-            df.fWide = 0;
+            df.fWide = 1; // the names below are written as UTF-16
 
             // allocate hglobal memory for the structure
             // can't use a byte array here as the marshaller converts this to 
@@ -205,8 +205,8 @@ namespace JFolderTree
             MemoryStream stream = new MemoryStream();
 
             // use a binarywriter to write the data to the memorystream
-            // this uses variable size UNICODE characters
-            BinaryWriter writer = new BinaryWriter(stream);
+            // this writes each character as two bytes of UTF-16, as fWide says
+            BinaryWriter writer = new BinaryWriter(stream, System.Text.Encoding.Unicode);
 
             // add dropfiles structure to data stream
             Byte[] buffer = new Byte[Marshal.SizeOf(typeof(DROPFILES))];

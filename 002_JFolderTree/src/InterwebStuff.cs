@@ -45,16 +45,16 @@ namespace JFolderTree
             ref REFIID refiid, [In, Out] ref IShellFolder folder);
 
         [PreserveSig()]
-        int BindToStorage(ref IntPtr idList, IntPtr bindingContext, ref REFIID riid, IntPtr pVoid);
+        int BindToStorage(IntPtr idList, IntPtr bindingContext, ref REFIID riid, out IntPtr pVoid);
 
         [PreserveSig()]
         int CompareIDs(int lparam, IntPtr idList1, IntPtr idList2);
 
         [PreserveSig()]
-        int CreateViewObject(IntPtr hWnd, REFIID riid, IntPtr pVoid);
+        int CreateViewObject(IntPtr hWnd, ref REFIID riid, out IntPtr pVoid);
 
         [PreserveSig()]
-        int GetAttributesOf(int count, ref IntPtr idList, out uint attributes);
+        int GetAttributesOf(int count, ref IntPtr idList, ref uint attributes);
  
         [PreserveSig()]
         int GetUIObjectOf(IntPtr hwndOwner, uint cidl, 
@@ -64,7 +64,7 @@ namespace JFolderTree
         int GetDisplayNameOf(IntPtr idList, int flags, ref STRRET strRet);
 
         [PreserveSig()]
-        int SetNameOf(IntPtr hWnd, ref IntPtr idList, IntPtr pOLEString, int flags, ref IntPtr pItemIDList);
+        int SetNameOf(IntPtr hWnd, IntPtr idList, IntPtr pOLEString, int flags, ref IntPtr pItemIDList);
     }
 
     [ComImport()]
@@ -112,7 +112,7 @@ namespace JFolderTree
         // but before you call InvokeCommand you init the structure like this:
         // pici.cbSize = Marshal.SizeOf(typeof(CMINVOKECOMMANDINFO));
         [PreserveSig()]
-        void InvokeCommand(ref CMINVOKECOMMANDINFO pici);
+        int InvokeCommand(ref CMINVOKECOMMANDINFO pici);
 
         // when we are trying to locate the specific menu item to
         // execute using the InvokeCommand, it is often useful to be able
@@ -121,7 +121,7 @@ namespace JFolderTree
         // command in the menu. we should pass the id and flags plus
         // a buffer to receive the value.
         [PreserveSig()]
-        void GetCommandString(
+        int GetCommandString(
             int idcmd, uint uflags, uint reserved, StringBuilder commandstring, uint cch);
     }
     [ComImport()]
@@ -147,10 +147,10 @@ namespace JFolderTree
             uint idCmdFirst, uint idCmdLast, uint uFlags);
 
         [PreserveSig()]
-        void InvokeCommand(ref CMINVOKECOMMANDINFO pici);
+        int InvokeCommand(ref CMINVOKECOMMANDINFO pici);
 
         [PreserveSig()]
-        void GetCommandString(
+        int GetCommandString(
             int idcmd, uint uflags, uint reserved, 
             StringBuilder commandstring, uint cch);
 
@@ -171,10 +171,10 @@ namespace JFolderTree
             uint idCmdFirst, uint idCmdLast, uint uFlags);
 
         [PreserveSig()]
-        void InvokeCommand(ref CMINVOKECOMMANDINFO pici);
+        int InvokeCommand(ref CMINVOKECOMMANDINFO pici);
 
         [PreserveSig()]
-        void GetCommandString(
+        int GetCommandString(
             int idcmd, uint uflags, uint reserved,
             StringBuilder commandstring, uint cch);
 

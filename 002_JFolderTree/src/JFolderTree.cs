@@ -316,6 +316,7 @@ namespace JFolderTree
                     info.nShow = (int)ShowWindowCommands.SW_SHOWNORMAL;
                     icm3.InvokeCommand(ref info);
                 }
+                cCommon.DestroyMenu(hMenu);
             }
             return true;
         }

@@ -23,6 +23,12 @@ namespace JFolderTree
         public static extern IntPtr CreatePopupMenu();
 
         /// <summary>
+        /// Destroy a menu made by CreatePopupMenu
+        /// </summary>
+        [DllImport("user32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+        public static extern bool DestroyMenu(IntPtr hMenu);
+
+        /// <summary>
         /// Destroy an icon
         /// </summary>
         [DllImport("user32.dll")]
@@ -278,8 +284,8 @@ namespace JFolderTree
             {
                 try
                 { System.IO.Directory.CreateDirectory(strNewFolder); return true; }
-                catch
-                { return false; }
+                catch (Exception ex)
+                { strErr = ex.Message; return false; }
             }
         }
 
@@ -450,6 +456,10 @@ namespace JFolderTree
                             ResultStr = " GB";
                             Format = "F1";
                             break;
+                        case 4:
+                            ResultStr = " TB";
+                            Format = "F1";
+                            break;
                         default:
                             ResultStr = " bytes";
                             Format = "F1"; break;
@@ -502,9 +512,13 @@ namespace JFolderTree
             SHGetDesktopFolder(ref Desktop);
 
             iEaten = 1; iAttributes = 0; ParentIDList = new IntPtr();
-            Desktop.ParseDisplayName(hwnd, IntPtr.Zero, strParent, ref iEaten, ref ParentIDList, ref iAttributes);
+            if (strParent == "") // a drive root: its parent is My Computer
+                ParentIDList = GetSpecialFolderPIDL(CSIDL.CSIDL_DRIVES);
+            else
+                Desktop.ParseDisplayName(hwnd, IntPtr.Zero, strParent, ref iEaten, ref ParentIDList, ref iAttributes);
             ParentFolder = null;
             Desktop.BindToObject(ParentIDList, System.IntPtr.Zero, ref iidShellFolder, ref ParentFolder);
+            cDropFiles.ILFree(ParentIDList);
             iEaten = 1; iAttributes = 0;
             childpIDL = new IntPtr();
 
@@ -699,7 +713,8 @@ namespace JFolderTree
             if (!(pidl == IntPtr.Zero))
             {
                 uint iAttribs = 0x20038000; // SFGAO_FOLDER | SFGAO_SHARE | SFGAO_GHOSTED | SFGAO_LINK
-                sfParent.GetAttributesOf(1, ref pidl, out iAttribs);
+                sfParent.GetAttributesOf(1, ref pidl, ref iAttribs);
+                cDropFiles.ILFree(pidl);
                 intMask = 0x0002; // LVIF_IMAGE
 
                 if ((iAttribs & 0x00008000u) != 0) // SFGAO_GHOSTED
@@ -767,7 +782,8 @@ namespace JFolderTree
             {
                 intMask = 0x0022; // TVIF_IMAGE | TVIF_SELECTEDIMAGE
                 uint iAttribs = 0x20038000; // SFGAO_FOLDER | SFGAO_SHARE | SFGAO_GHOSTED | SFGAO_LINK
-                sfParent.GetAttributesOf(1, ref pidl, out iAttribs);
+                sfParent.GetAttributesOf(1, ref pidl, ref iAttribs);
+                cDropFiles.ILFree(pidl);
                 if ((iAttribs & 0x00008000u) != 0) // SFGAO_GHOSTED
                 {
                     intMask |= 0x0008; // TVIF_STATE

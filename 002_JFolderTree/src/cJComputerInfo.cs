@@ -55,6 +55,7 @@ namespace JFolderTree
             hSuccess = cCommon.SHGetFileInfo(pCompDir, 0, out shfi, System.Runtime.InteropServices.Marshal.SizeOf(shfi), intFlags);
             if (shfi.hIcon != System.IntPtr.Zero) cCommon.DestroyIcon(shfi.hIcon);
             SelectedIconIndex = shfi.iIcon;
+            cDropFiles.ILFree(pCompDir);
         }
     }
 

@@ -122,7 +122,8 @@ namespace JFolderTree
 
         public cSysTreeView()
         {
-            if (!this.DesignMode) cSysTreeViewInitialise();
+            // DesignMode is not yet known in a constructor
+            if (LicenseManager.UsageMode != LicenseUsageMode.Designtime) cSysTreeViewInitialise();
         }
 
         private void cSysTreeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
@@ -457,8 +458,9 @@ namespace JFolderTree
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                FireMessageHandler(ex.Message, true);
                 blnSuccess = false;
             }
             return blnSuccess;
@@ -490,9 +492,11 @@ namespace JFolderTree
             if (cib.ShowDialog() != DialogResult.OK)
             {
                 strError = "Action Cancelled";
+                cib.Dispose();
                 return false;
             }
             string strNewFolder = cib.Result;
+            cib.Dispose();
             bool blnOK = cCommon.CreateFolder(strPath, strNewFolder, out strError);
 
             bool blnIsExpanded = false;
@@ -553,6 +557,7 @@ namespace JFolderTree
             tnTop.Collapse();
             TVAddDummyNode("", tnTop, true);
             m_strSearchNode = strName;
+            m_ctnSearchNode = null; // forget the node an earlier search found
             tnTop.Expand();
             m_strSearchNode = "";
             return m_ctnSearchNode;
@@ -630,6 +635,7 @@ namespace JFolderTree
                     if (m_IContextMenu3 != null)
                     {
                         m_IContextMenu3.HandleMenuMsg2((uint)message.Msg, message.WParam, message.LParam, ref pResult);
+                        message.Result = pResult;
                     }
                     break;
                 default:

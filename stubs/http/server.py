@@ -45,6 +45,8 @@ def cddb(words):
     if words[:2] == ["cddb", "query"]:
         discid, count = words[2], int(words[3])
         found = [r for r in records() if r[1] == discid]
+        if len(found) == 1:  # one exact match stands on the status line itself
+            return ["200 %s %s %s" % (found[0][0], discid, field(found[0][2], "DTITLE"))]
         code = "210 Found exact matches, list follows (until terminating `.')"
         if not found:
             found = [r for r in records() if sum(l.startswith("TTITLE") for l in r[2]) == count]

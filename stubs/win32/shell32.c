@@ -195,7 +195,7 @@ static HRESULT QueryContextMenu(Obj *self, uint32_t hmenu, uint32_t index, uint3
     return S_OK; /* no items added */
 }
 
-static void NoCommand(void) { }
+static HRESULT NoCommand(void) { return E_FAIL; } /* the menu holds no command */
 static int32_t HandleMenuMsg(void) { return S_OK; }
 
 static void *folder_vtbl[13] = {
@@ -283,6 +283,7 @@ int SHFileOperation(SHFILEOPSTRUCT *op)
 /* ---- user interface: nothing is shown, nothing is chosen ---- */
 
 void *CreatePopupMenu(void) { static intptr_t handle; return (void *)++handle; }
+int DestroyMenu(void *menu) { return 1; }
 int TrackPopupMenu(void *menu, int flags, int x, int y, int reserved, void *hwnd, int32_t *rect)
 {
     memset(rect, 0, 4 * sizeof(int32_t));

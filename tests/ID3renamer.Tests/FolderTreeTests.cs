@@ -83,6 +83,14 @@ namespace ID3renamer.Tests
                 Invoke(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(node, "new"));
                 Assert.True(Directory.Exists(Path.Combine(dir, "new")));
                 Assert.Equal(Path.Combine(dir, "new"), _paths.Last());
+
+                // "y/" names the folder y, so no node has that label: the old node "new" must not come back
+                node = tree.SelectedNode;
+                node.BeginEdit();
+                Invoke(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(node, "y/"));
+                Assert.True(Directory.Exists(Path.Combine(dir, "y")));
+                Assert.NotEqual(Path.Combine(dir, "new"), _paths.Last());
+                Assert.Same(tree, tree.SelectedNode.TreeView);
             });
         }
 
@@ -110,6 +118,20 @@ namespace ID3renamer.Tests
                 tree.SelectedNode = tree.SelectedNode.Nodes.Cast<TreeNode>().Single(n => n.Text == "made");
                 Assert.True(tree.DeleteSelectedObjects());
                 Assert.False(Directory.Exists(Path.Combine(dir, "made")));
+            });
+        }
+
+        [Fact]
+        public void DragData_ListsTheFolderInWideCharacters()
+        {
+            string folder = Path.Combine(NewFolder(), "Café");
+            OnUiThread(() =>
+            {
+                var data = (DataObject)typeof(cSysTreeView).Assembly.GetType("JFolderTree.cDropFiles")
+                    .GetMethod("CopyFilesToClipboardForDragDrop").Invoke(null, new object[] { new[] { folder }, new POINT() });
+                byte[] drop = ((MemoryStream)data.GetData(DataFormats.FileDrop)).ToArray();
+                Assert.Equal(1, BitConverter.ToInt32(drop, 16));
+                Assert.Equal(folder + "\0\0\0\0", System.Text.Encoding.Unicode.GetString(drop, 20, drop.Length - 20));
             });
         }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using ID3renamer.Configuration;
 using ID3renamer.Writing.Features.FreeDB;
@@ -61,6 +62,18 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
+        public void VersionCheck_EndingAfterTheWindowClosed_IsDropped()
+        {
+            OnUiThread(() =>
+            {
+                var form = (MainForm)Activator.CreateInstance(typeof(MainForm), true);
+                form.Dispose();
+                typeof(MainForm).GetMethod("PerformNewVersionCheck_Done", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { NewVersionCheckResult.LocalVersionNewer, new string[0], false });
+            });
+        }
+
+        [Fact]
         public void VersionCheck_WithoutServer_IsError()
         {
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + FreePort());
@@ -72,7 +85,8 @@ namespace ID3renamer.Tests
         public void FreeDB_FindsTheAlbum_ReadsItsDetail_AndWritesItIntoTheFiles()
         {
             string dir = NewFolder();
-            foreach (string name in new[] { "c.mp3", "b.mp3", "a.mp3" }) Mp3(dir, name);
+            // three tracks of 300 seconds: the sample record's disc, an exact match
+            foreach (string name in new[] { "c.mp3", "b.mp3", "a.mp3" }) Mp3(dir, name, frames: 11511);
             OnUiThread(() =>
             {
                 var albums = new LoadAlbums(Dialog(), dir, false, true, "freedb.freedb.org");
@@ -92,6 +106,40 @@ namespace ID3renamer.Tests
             Assert.Equal(new[] { "First Song", "Second Song", "Third Song" }, listed.Select(f => Read(f).ID3v2.Title));
             Assert.Equal(new[] { "first comment", "second comment", "third comment" }, listed.Select(f => Read(f).ID3v1.Comment));
             Assert.All(listed.Select(Read), f => Assert.Equal(("Sample Artist", "Rock"), (f.ID3v1.Artist, f.ID3v1.GenreName)));
+        }
+
+        [Fact]
+        public void FreeDB_ListsInexactMatches()
+        {
+            string dir = NewFolder();
+            foreach (string name in new[] { "a.mp3", "b.mp3", "c.mp3" }) Mp3(dir, name, frames: 300);
+            OnUiThread(() =>
+            {
+                var albums = new LoadAlbums(Dialog(), dir, false, true, "freedb.freedb.org");
+                albums.Execute();
+                Assert.Equal("09038403", Assert.Single(albums.Result).DiscID);
+            });
+        }
+
+        [Fact]
+        public void FreeDBForm_ButtonsDoNothingWithoutAChosenAlbum()
+        {
+            string dir = NewFolder();
+            foreach (string name in new[] { "a.mp3", "b.mp3", "c.mp3" }) Mp3(dir, name);
+            OnUiThread(() =>
+            {
+                var form = new FreeDBSearchingForm(dir, false, Both, false, true, Fields(F.Title, ""), "freedb.freedb.org");
+                form.Show();
+                var list = (System.Windows.Forms.ListView)form.Controls.Find("listView1", true)[0];
+                for (int i = 0; i < 100 && list.Items.Count == 0; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal("Sample Artist / Sample Album", Assert.Single(list.Items.Cast<System.Windows.Forms.ListViewItem>()).Text);
+                list.SelectedItems.Clear();
+                ((System.Windows.Forms.Button)form.Controls.Find("btnViewAlbumInfo", true)[0]).PerformClick();
+                ((System.Windows.Forms.Button)form.Controls.Find("btnContinue", true)[0]).PerformClick();
+                Assert.True(form.Visible);
+                form.Close();
+            });
+            Assert.False(Read(Path.Combine(dir, "a.mp3")).ID3v2.Exists);
         }
 
         [Fact]

@@ -15,13 +15,13 @@ namespace ID3renamer.Tests
             Helpers.Tagged(dir, name, Fields(F.Artist, artist, F.Title, title, F.Track, track, F.Album, "Album"), frames);
 
         static void Rename(string dir, string formula, bool overwrite = false, bool sameAudio = false, bool ignoreBlanks = false,
-            string folderFormula = "", bool renameFolder = false, SpecialChars chars = null, bool createPaths = false)
+            string folderFormula = "", bool renameFolder = false, SpecialChars chars = null, bool createPaths = false, int zeros = 2)
         {
             OnUiThread(() =>
             {
                 BasicRenaming job = createPaths
-                    ? new BasicRenamingWithPathCreating(Dialog(), formula, dir, false, Both, false, true, overwrite, sameAudio, ignoreBlanks, true, 2, folderFormula, renameFolder, chars ?? DefaultSpecialChars())
-                    : new BasicRenaming(Dialog(), formula, dir, false, Both, false, true, overwrite, sameAudio, ignoreBlanks, true, 2, folderFormula, renameFolder, chars ?? DefaultSpecialChars());
+                    ? new BasicRenamingWithPathCreating(Dialog(), formula, dir, false, Both, false, true, overwrite, sameAudio, ignoreBlanks, true, zeros, folderFormula, renameFolder, chars ?? DefaultSpecialChars())
+                    : new BasicRenaming(Dialog(), formula, dir, false, Both, false, true, overwrite, sameAudio, ignoreBlanks, true, zeros, folderFormula, renameFolder, chars ?? DefaultSpecialChars());
                 job.Execute();
             });
         }
@@ -36,6 +36,16 @@ namespace ID3renamer.Tests
             Tagged(dir, "x.mp3", "Artist", "Title", "1");
             Rename(dir, "%Track - %Artist - %Title", folderFormula: "%Artist - %Album", renameFolder: true);
             Assert.Equal(new[] { "01 - Artist - Title.mp3" }, Names(Path.Combine(parent, "Artist - Album")));
+        }
+
+        [Fact]
+        public void Go_PadsTheTrackToTheChosenLength()
+        {
+            string dir = NewFolder();
+            Tagged(dir, "a.mp3", "A", "T", "7");
+            Tagged(dir, "b.mp3", "A", "T", "12");
+            Rename(dir, "%Track", zeros: 3);
+            Assert.Equal(new[] { "007.mp3", "012.mp3" }, Names(dir));
         }
 
         [Fact]
@@ -113,6 +123,16 @@ namespace ID3renamer.Tests
 
             OnUiThread(() => new CharacterSubstitution(Dialog(), dir, false, false, true, false, false, false, DefaultSpecialChars(), " ", "_").Execute());
             Assert.Equal(new[] { "Cafe_Creme.mp3" }, Names(dir));
+        }
+
+        [Fact]
+        public void Capitalize_PassesOverANameWithNothingBeforeTheExtension()
+        {
+            string dir = NewFolder();
+            Mp3(dir, ".mp3");
+            Mp3(dir, "b c.mp3");
+            OnUiThread(() => new CapitalizeFirstLetterOfEachWord(Dialog(), dir, false, false, true, false, false, false, DefaultSpecialChars()).Execute());
+            Assert.Equal(new[] { ".mp3", "B C.mp3" }, Names(dir));
         }
     }
 }

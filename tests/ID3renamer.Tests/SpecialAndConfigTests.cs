@@ -31,6 +31,17 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
+        public void Playlist_SortsNumberOfTotalTracks_AndKeepsSubfoldersWithoutFullPath()
+        {
+            string dir = NewFolder();
+            Tagged(dir, "a.mp3", Fields(F.Track, "10/12"));
+            Tagged(Directory.CreateDirectory(Path.Combine(dir, "cd2")).FullName, "b.mp3", Fields(F.Track, "9/12"));
+            string playlist = Path.Combine(NewFolder(), "list.m3u");
+            OnUiThread(() => new GenerateM3UPlaylist(Dialog(), playlist, dir, Both, new M3UPlaylistOptions(M3UPlaylistSort.Track, M3UPlaylistType.Simple, false), true, true).Execute());
+            Assert.Equal(new[] { Path.Combine("cd2", "b.mp3"), "a.mp3" }, File.ReadAllLines(playlist));
+        }
+
+        [Fact]
         public void Playlist_ExtendedAddsInfoLines_AndFullPathWhenChecked()
         {
             string dir = NewFolder();

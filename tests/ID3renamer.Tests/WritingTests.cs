@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using ID3renamer.Writing;
 using ID3renamer.Writing.Features;
 using Xunit;
@@ -55,6 +56,61 @@ namespace ID3renamer.Tests
             File.WriteAllBytes(mp3, data);
             file = Read(mp3);
             Assert.Equal((new string('c', 30), (byte)0), (file.ID3v1.Comment, file.ID3v1.Track));
+        }
+
+        /// <summary>An ID3v2.3 frame: id, big-endian size, no flags, then the encoding byte and the data.</summary>
+        static byte[] Frame(string id, byte encoding, params byte[][] parts)
+        {
+            byte[] data = new[] { new[] { encoding } }.Concat(parts).SelectMany(p => p).ToArray();
+            return Encoding.ASCII.GetBytes(id).Concat(new byte[] { 0, 0, (byte)(data.Length >> 8), (byte)data.Length, 0, 0 }).Concat(data).ToArray();
+        }
+
+        [Fact]
+        public void Go_KeepsTheEncodingOfFramesAlreadyInTheFile()
+        {
+            string dir = NewFolder();
+            string mp3 = Mp3(dir, "a.mp3");
+            byte[] le = { 0xFF, 0xFE }, be = { 0xFE, 0xFF };
+            byte[] frames = new[]
+            {
+                Frame("TIT2", 1, le, Encoding.Unicode.GetBytes("Café")),
+                Frame("TPE1", 1, be, Encoding.BigEndianUnicode.GetBytes("Zoë")),
+                Frame("TALB", 3, Encoding.UTF8.GetBytes("Señor")),
+                Frame("COMM", 1, Encoding.ASCII.GetBytes("eng"), le, Encoding.Unicode.GetBytes("d\0"), le, Encoding.Unicode.GetBytes("old")),
+            }.SelectMany(f => f).ToArray();
+            byte[] header = { (byte)'I', (byte)'D', (byte)'3', 3, 0, 0, 0, 0, (byte)(frames.Length >> 7), (byte)(frames.Length & 0x7F) };
+            File.WriteAllBytes(mp3, header.Concat(frames).Concat(File.ReadAllBytes(mp3)).ToArray());
+            var file = Read(mp3);
+            Assert.Equal(("Café", "Zoë", "Señor", "old"), (file.ID3v2.Title, file.ID3v2.Artist, file.ID3v2.Album, file.ID3v2.Comment));
+
+            OnUiThread(() => new BasicWriting(Dialog(), dir, false, TagsUsage.ID3v2, false, true, Fields(F.Album, "Olé", F.Comment, "new")).Execute());
+            file = Read(mp3);
+            Assert.Equal(("Café", "Zoë", "Olé", "new"), (file.ID3v2.Title, file.ID3v2.Artist, file.ID3v2.Album, file.ID3v2.Comment));
+            Assert.DoesNotContain("\uFEFF", Encoding.UTF8.GetString(File.ReadAllBytes(mp3)), StringComparison.Ordinal);
+        }
+
+        [Fact]
+        public void ID3v2_SavedOverALargerTag_PadsToItsSize()
+        {
+            string dir = NewFolder();
+            string mp3 = Mp3(dir, "a.mp3");
+            OnUiThread(() => new BasicWriting(Dialog(), dir, false, TagsUsage.ID3v2, false, true, Fields(F.Title, "T")).Execute());
+            Assert.Equal(4096, Read(mp3).ID3v2.TagSize);
+            var tag = new ID3renamer.TagClasses.ID3v2 { Title = "Other" };
+            Assert.True(tag.SaveToFile(mp3));
+            var file = Read(mp3);
+            Assert.Equal(("Other", 4096, 5L), (file.ID3v2.Title, file.ID3v2.TagSize, file.Duration));
+        }
+
+        [Fact]
+        public void Read_SkipsAFreeFormatHeaderBeforeTheAudio()
+        {
+            string dir = NewFolder();
+            string mp3 = Mp3(dir, "a.mp3");
+            File.WriteAllBytes(mp3, new byte[] { 0xFF, 0xFB, 0x00, 0x00 }.Concat(File.ReadAllBytes(mp3)).ToArray());
+            var read = System.Threading.Tasks.Task.Run(() => Read(mp3));
+            Assert.True(read.Wait(10000), "reading never ended");
+            Assert.Equal(5, read.Result.Duration);
         }
 
         [Fact]
@@ -118,11 +174,11 @@ namespace ID3renamer.Tests
             bool from1 = direction == TagSynchronizingDirection.From1To2;
             OnUiThread(() =>
             {
-                new BasicWriting(Dialog(), dir, false, from1 ? TagsUsage.ID3v1 : TagsUsage.ID3v2, false, true, Fields(F.Artist, "Source", F.Track, "4", F.Genre, "Jazz", F.Year, "1999")).Execute();
+                new BasicWriting(Dialog(), dir, false, from1 ? TagsUsage.ID3v1 : TagsUsage.ID3v2, false, true, Fields(F.Artist, "Source", F.Track, "4/12", F.Genre, "Jazz", F.Year, "1999")).Execute();
                 new TagSynchronizing(Dialog(), dir, false, Both, false, true, Fields(F.Artist, "", F.Track, "", F.Genre, ""), direction).Execute();
             });
             var file = Read(mp3);
-            Assert.Equal(("Source", "4", "Jazz"), (file.ID3v2.Artist, file.ID3v2.Track, file.ID3v2.Genre));
+            Assert.Equal(("Source", from1 ? "4" : "4/12", "Jazz"), (file.ID3v2.Artist, file.ID3v2.Track, file.ID3v2.Genre));
             Assert.Equal(("Source", (byte)4, "Jazz"), (file.ID3v1.Artist, file.ID3v1.Track, file.ID3v1.GenreName));
             Assert.Equal(from1 ? "" : "1999", file.ID3v2.Year);
             Assert.Equal(from1 ? "1999" : "", file.ID3v1.Year);

@@ -158,7 +158,7 @@ namespace ID3renamer.Renaming
                         // for other rename failures.
                         if (!_ignoreErrors)
                         {
-                            MessageBoxes.ErrorBox(string.Format("Error occured during renaming directory {0} .", Path.GetFileName(fileName)));
+                            MessageBoxes.ErrorBox(string.Format("Error occured during renaming directory {0} .", Path.GetFileName(Path.GetDirectoryName(fileName))));
                         }
                     }
                     catch (RenameException)
@@ -230,13 +230,13 @@ namespace ID3renamer.Renaming
         private string PrepareTrack(string track, bool trimLeftPaddingZerosInTrack, int paddingZerosCountForFixedLength)
         {
             // Pads only when the flag is set and the text parses as an int. The total width is the
-            // count minus the length plus one. With count 2, "7" gets width 2 and becomes "07",
-            // while "12" gets width 1 and stays "12". Text such as "3/12" is returned unchanged.
+            // count: with count 3, "7" becomes "007" and "12" becomes "012". Text such as "3/12" is
+            // returned unchanged.
             if (trimLeftPaddingZerosInTrack)
             {
                 int ignore;
                 if(int.TryParse(track, out ignore))
-                    return track.PadLeft(paddingZerosCountForFixedLength - track.Length + 1, '0');
+                    return track.PadLeft(paddingZerosCountForFixedLength, '0');
             }
             return track;
         }

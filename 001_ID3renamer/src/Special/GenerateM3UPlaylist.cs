@@ -66,8 +66,9 @@ namespace ID3renamer.Special
 							disc = 0;
 							track = 0;
 
-							int.TryParse(mp3File.ID3v2.Track, out track);
-							int.TryParse(mp3File.ID3v2.DiscNumber, out disc);
+							// "3/12" (number/total) counts as 3
+							int.TryParse(mp3File.ID3v2.Track.Split('/')[0], out track);
+							int.TryParse(mp3File.ID3v2.DiscNumber.Split('/')[0], out disc);
 							
 
 							switch (_playlistOptions.Sort)
@@ -148,7 +149,8 @@ namespace ID3renamer.Special
 						builder.AppendLine(string.Format("#EXTINF:{0},{1}", item.Length, item.Title));
 					}
 					
-					builder.AppendLine(_playlistOptions.UseFullPath ? item.FileName : Path.GetFileName(item.FileName));
+					// without full path, a file keeps its path below the chosen folder
+					builder.AppendLine(_playlistOptions.UseFullPath ? item.FileName : item.FileName.Substring(_directory.Length).TrimStart(Path.DirectorySeparatorChar));
 
 				}
 

@@ -104,7 +104,7 @@ namespace ID3renamer.TagClasses
 
             //test if we need to correct padding
             needRewrite = ((tagInfo.Exists == false) || (tagInfo.TagSize < neededSize)) || (MaxTagSizeForSaving < tagInfo.TagSize);
-            currentPaddingSize = ((needRewrite == true) ? MaxTagSizeForSaving : _tagInfo.TagSize) - neededSize;
+            currentPaddingSize = ((needRewrite == true) ? MaxTagSizeForSaving : tagInfo.TagSize) - neededSize;
 
             //fix if negative
             if (currentPaddingSize > 0)
@@ -392,12 +392,12 @@ namespace ID3renamer.TagClasses
             }
         }
 
-        private int GetTagSize(byte[] bytes)
+        private int GetTagSize(byte[] bytes, TagInfo2 header)
         {
             int result = ReadInt28(bytes);
             result = result + 10;   //add header size
             //add ID3v2 extended header
-            if ((_tagInfo.Version == 4) && ((_tagInfo.Flags & 0x10) != 0))
+            if ((header.Version == 4) && ((header.Flags & 0x10) != 0))
             {
                 result = result + 10;   //4 byte extended header size + 6 bytes of extended header
             }
@@ -444,7 +444,7 @@ namespace ID3renamer.TagClasses
 
                         //set tag size 
                         int tagSize = GetTagSize(
-                            new byte[] {headerByte[6], headerByte[7], headerByte[8], headerByte[9]});
+                            new byte[] {headerByte[6], headerByte[7], headerByte[8], headerByte[9]}, header);
                         header.TagSize = (tagSize > fileLength) ? 0 : tagSize;
                     }
                 }
@@ -529,7 +529,8 @@ namespace ID3renamer.TagClasses
             }
             catch
             {
-                if (File.Exists(tempFileName))
+                //once the original is deleted, the temp file is the only copy: keep it
+                if (File.Exists(tempFileName) && File.Exists(fileName))
                     File.Delete(tempFileName);
                 return false;
             }
@@ -633,11 +634,9 @@ namespace ID3renamer.TagClasses
         public string Comment
         {
             get
-            {   //COMM
-                string comment = _frames.GetTextValueOrEmpty("COMM");
-                if (comment.Length < 3)
-                    return String.Empty;
-                return comment.Substring(3).TrimStart('\0');
+            {   //COMM: 3 raw bytes of language, then a description ended by a zero character, then the text
+                string comment = _frames.GetTextValueOrEmpty("COMM", 3);
+                return comment.Substring(comment.IndexOf('\0') + 1).TrimStart('\0', '\uFEFF');
             }
             set
             {
@@ -649,10 +648,13 @@ namespace ID3renamer.TagClasses
                     _frames.InsertTextValue("COMM", "eng\0"+value, GetFrameEncoding(DefaultEncoding));   
                 }
                 else
-                {
-                    _frames.InsertTextValue("COMM", "eng\0\0"+value, GetFrameEncoding(DefaultEncoding));
-                    //if comment looks bad these is 'eng\0\0' has changed to 'eng\x00\x00' - difference is that opening bytes are string postambles
-                    //if Default Encoding is Latin1 than they aren't - no difference between opening sequences (preambles)
+                {   //language stays 3 raw bytes; the empty description and the text are each encoded, with a byte-order mark in UTF-16
+                    _frames.InsertTextValue("COMM", "\0", GetFrameEncoding(DefaultEncoding));
+                    List<byte> content = new List<byte>(Encoding.ASCII.GetBytes("eng"));
+                    content.AddRange(_frames["COMM"].FrameData.BinaryContent);
+                    _frames.InsertTextValue("COMM", value, GetFrameEncoding(DefaultEncoding));
+                    content.AddRange(_frames["COMM"].FrameData.BinaryContent);
+                    _frames["COMM"].FrameData.BinaryContent = content.ToArray();
                 }
             }
         }
@@ -860,14 +862,19 @@ namespace ID3renamer.TagClasses
 
     class FramesDictionary : Dictionary<string, Frame>
     {
-        public string GetTextValueOrEmpty(string key)
+        public string GetTextValueOrEmpty(string key, int start = 0)
         {
             if (ContainsKey(key))
             {
                 Frame frame = this[key];
-                if (frame.FrameData.BinaryContent.Length < 0)
+                byte[] content = frame.FrameData.BinaryContent;
+                if (content.Length < start)
                     return String.Empty;
-                return frame.FrameEncoding.GetString(frame.FrameData.BinaryContent, 0, frame.FrameData.BinaryContent.Length).TrimEnd('\0');
+                //UTF-16 text starts with a byte-order mark, which tells the byte order and is not part of the text
+                Encoding encoding = frame.FrameEncoding;
+                if ((encoding.CodePage == 1200) && (content.Length >= start + 2) && (content[start] == 0xFE) && (content[start + 1] == 0xFF))
+                    encoding = Encoding.BigEndianUnicode;
+                return encoding.GetString(content, start, content.Length - start).TrimEnd('\0').TrimStart('\uFEFF');
             }
             return String.Empty;
         }
@@ -893,7 +900,8 @@ namespace ID3renamer.TagClasses
         private void InsertFrameContent(string id, string value)
         {
             byte[] encodingBytes = this[id].FrameEncoding.GetBytes(value);
-            byte[] preambleBytes = this[id].FrameEncoding.GetPreamble();
+            //only UTF-16 (encoding 0x01) text carries a byte-order mark; UTF-16BE and UTF-8 have none
+            byte[] preambleBytes = (this[id].FrameEncoding.CodePage == 1200) ? this[id].FrameEncoding.GetPreamble() : new byte[0];
             this[id].FrameData.BinaryContent = new byte[encodingBytes.Length + preambleBytes.Length];
             preambleBytes.CopyTo(this[id].FrameData.BinaryContent, 0);
             encodingBytes.CopyTo(this[id].FrameData.BinaryContent, preambleBytes.Length);

@@ -192,8 +192,9 @@ namespace ID3renamer.TagClasses
 
         bool IsValidFrame(byte[] frameHeader)
         {
-            // Requires the first 11 bits to be set. The top four bits of the third byte must not
-            // all be set, and that byte's masks 8 and 4 must not both be set.
+            // Requires the first 11 bits to be set. The top four bits of the third byte (the bitrate
+            // index) must be neither all set nor all clear, since a free-format index 0 gives no
+            // frame size to step by, and that byte's masks 8 and 4 must not both be set.
             return (   BitFromByte(frameHeader[0], 1) 
                     && BitFromByte(frameHeader[0], 2) 
                     && BitFromByte(frameHeader[0], 3) 
@@ -211,6 +212,10 @@ namespace ID3renamer.TagClasses
                          || !BitFromByte(frameHeader[2], 2) 
                          || !BitFromByte(frameHeader[2], 3) 
                          || !BitFromByte(frameHeader[2], 4) ) //not 1111
+                    && ( BitFromByte(frameHeader[2], 1)
+                         || BitFromByte(frameHeader[2], 2)
+                         || BitFromByte(frameHeader[2], 3)
+                         || BitFromByte(frameHeader[2], 4) ) //not 0000
                     && ( !BitFromByte(frameHeader[2], 5) 
                          || !BitFromByte(frameHeader[2], 6) ); //not 11
         }

@@ -106,9 +106,10 @@ namespace ID3renamer.Writing
             if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Track] != null)
             {
                 int track = 0;
-                // Text that is not a number leaves track at 0, because TryParse sets its out value
-                // to 0 on failure. The byte cast keeps only the low 8 bits, so 300 becomes 44.
-                Int32.TryParse(_fieldsTextsAndUsage[FieldsTextsAndUsage.Track], out track);
+                // "3/12" (number/total) gives 3. Other text that is not a number leaves track at 0,
+                // because TryParse sets its out value to 0 on failure. The byte cast keeps only the
+                // low 8 bits, so 300 becomes 44.
+                Int32.TryParse(_fieldsTextsAndUsage[FieldsTextsAndUsage.Track].Split('/')[0], out track);
                 FileInfo.ID3v1.Track = (byte)track;
             }
             // Version 1 gets the genre through GenreName, while version 2 takes the same text as

@@ -61,7 +61,7 @@ namespace ID3renamer.Renaming.Features
                     {
                         if (!_ignoreErrors)
                         {
-                            MessageBoxes.ErrorBox(String.Format("Error occured during renaming directory {0} .", Path.GetFileName(file)));
+                            MessageBoxes.ErrorBox(String.Format("Error occured during renaming directory {0} .", Path.GetFileName(Path.GetDirectoryName(file))));
                         }
                     }
                     catch (RenameException)
@@ -86,9 +86,10 @@ namespace ID3renamer.Renaming.Features
         {
             StringBuilder builder = new StringBuilder(s);
 
-            // Expects a non-empty string, since index 0 is read directly. Letters are only raised,
-            // never lowered, so "the BEST of" becomes "The BEST Of".
-            builder[0] = Char.ToUpper(builder[0]);
+            // An empty name (".mp3", or the folder name of a drive root) stays empty. Letters are
+            // only raised, never lowered, so "the BEST of" becomes "The BEST Of".
+            if (builder.Length > 0)
+                builder[0] = Char.ToUpper(builder[0]);
 
             for (int i = 1; i < builder.Length; i++)
             {

@@ -94,7 +94,7 @@ namespace ID3renamer.Renaming.Features
                         // file.
                         if (!_ignoreErrors)
                         {
-                            MessageBoxes.ErrorBox(string.Format("Error occured during renaming directory {0} .", Path.GetFileName(fileName)));
+                            MessageBoxes.ErrorBox(string.Format("Error occured during renaming directory {0} .", Path.GetFileName(Path.GetDirectoryName(fileName))));
                         }
                     }
                     catch (RenameException)

@@ -37,10 +37,10 @@ namespace ID3renamer.Writing.Features
             if (_fieldsTextsAndUsage[3] != null)
             {
                 // ID3v1 stores the track as a byte, so the substituted text is parsed as an
-                // integer; text that fails to parse gives 0, and values above 255 wrap in the
-                // cast, so 300 becomes 44.
+                // integer, "3/12" (number/total) as 3; text that fails to parse gives 0, and
+                // values above 255 wrap in the cast, so 300 becomes 44.
                 int trackInt = 0;
-                int.TryParse(ReplaceChars(_fieldsTextsAndUsage[3]), out trackInt);
+                int.TryParse(ReplaceChars(_fieldsTextsAndUsage[3]).Split('/')[0], out trackInt);
                 FileInfo.ID3v1.Track = (byte)trackInt;
             }
             if (_fieldsTextsAndUsage[5] != null)

@@ -96,9 +96,9 @@ namespace ID3renamer.Writing.Features
             if (_fieldsTextsAndUsage[3] != null)
             {
                 int n = 0;
-                // TryParse leaves n at 0 for text such as "3/12". The byte cast wraps larger
-                // numbers, so 300 becomes 44.
-                int.TryParse(mf.ID3v2.Track, out n);
+                // "3/12" (number/total) gives 3; other text leaves n at 0. The byte cast wraps
+                // larger numbers, so 300 becomes 44.
+                int.TryParse(mf.ID3v2.Track.Split('/')[0], out n);
                 mf.ID3v1.Track = (byte)n;
             }
             if (_fieldsTextsAndUsage[5] != null) mf.ID3v1.GenreName = mf.ID3v2.Genre;

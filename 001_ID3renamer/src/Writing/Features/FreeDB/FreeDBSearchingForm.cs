@@ -118,6 +118,10 @@ namespace ID3renamer.Writing.Features.FreeDB
         /// </summary>
         private void btnContinue_Click(object sender, EventArgs e)
         {
+            //no album chosen: a click beside the rows clears the selection
+            if (listView1.SelectedItems.Count == 0)
+                return;
+
             //get basic info about album
             AlbumBasicInfo basicInfo = _loadAlbums.Result[listView1.SelectedItems[0].Index];
 
@@ -146,6 +150,10 @@ namespace ID3renamer.Writing.Features.FreeDB
         /// </summary>
         private void btnViewAlbumInfo_Click(object sender, EventArgs e)
         {
+            //no album chosen: a click beside the rows clears the selection
+            if (listView1.SelectedItems.Count == 0)
+                return;
+
             //get basic info about album
             AlbumBasicInfo basicInfo = _loadAlbums.Result[listView1.SelectedItems[0].Index];
 

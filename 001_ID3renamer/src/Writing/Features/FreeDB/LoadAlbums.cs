@@ -100,6 +100,13 @@ namespace ID3renamer.Writing.Features.FreeDB
                     {
                         System.Text.RegularExpressions.Regex regexAlbumDetail = new System.Text.RegularExpressions.Regex(@"([^ ]*) ([^ ]*) (.+)");
 
+                        //a single exact match stands on the status line itself: "200 categ discid dtitle"
+                        if (response2[0].StartsWith("200 "))
+                        {
+                            System.Text.RegularExpressions.Match m = regexAlbumDetail.Match(response2[0].Substring(4));
+                            _result.Add(new AlbumBasicInfo(m.Groups[1].Value, m.Groups[2].Value, m.Groups[3].Value));
+                        }
+
                         for (int i = 1; i < response2.Length - 1; i++)
                         {
                             System.Text.RegularExpressions.Match m = regexAlbumDetail.Match(response2[i]);
