@@ -334,8 +334,8 @@ namespace ID3renamer
         /// <param name="showMessageIfNoNewVersion">zobrazovat zpravu o aktualni verzi</param>
         private void PerformNewVersionCheck_Done(NewVersionCheckResult result, string[] resultData, bool showMessageIfNoNewVersion)
         {
-            // the window may have been closed while the check ran
-            if (IsDisposed || !IsHandleCreated)
+            // the window may have been closed (and disposed) while the check ran
+            if (!IsHandleCreated)
                 return;
             Invoke(new MethodInvoker(delegate()
             {

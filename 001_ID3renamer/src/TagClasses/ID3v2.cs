@@ -649,11 +649,11 @@ namespace ID3renamer.TagClasses
                 }
                 else
                 {   //language stays 3 raw bytes; the empty description and the text are each encoded, with a byte-order mark in UTF-16
+                    byte[] text = _frames["COMM"].FrameData.BinaryContent;   //value, as encoded above
                     _frames.InsertTextValue("COMM", "\0", GetFrameEncoding(DefaultEncoding));
                     List<byte> content = new List<byte>(Encoding.ASCII.GetBytes("eng"));
                     content.AddRange(_frames["COMM"].FrameData.BinaryContent);
-                    _frames.InsertTextValue("COMM", value, GetFrameEncoding(DefaultEncoding));
-                    content.AddRange(_frames["COMM"].FrameData.BinaryContent);
+                    content.AddRange(text);
                     _frames["COMM"].FrameData.BinaryContent = content.ToArray();
                 }
             }
