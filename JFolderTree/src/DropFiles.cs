@@ -212,10 +212,10 @@ namespace JFolderTree
             Byte[] buffer = new Byte[Marshal.SizeOf(typeof(DROPFILES))];
 
             // copy the HGLOBAL block of memory into a byte array so it can be copied to the stream
-            Marshal.Copy(hDropFiles, buffer, 0, 20);
+            Marshal.Copy(hDropFiles, buffer, 0, iBufferSz);
 
             // add the structure to the stream
-            writer.Write(buffer, 0, 20);
+            writer.Write(buffer, 0, iBufferSz);
 
             // convert the list of files into a null terminated double null filelist
             string fileList = CreateFileList(strFiles);

@@ -535,7 +535,7 @@ namespace JFolderTree
         {
             SHFILEINFO shfi = new SHFILEINFO();
             string strType = "";
-            uint uFlags = 0x400; // SHGFI_TYPENAME
+            uint uFlags = (uint)SHGFI.SHGFI_TYPENAME;
 
             SHGetFileInfo(strFilename, 0, out shfi, Marshal.SizeOf(shfi), uFlags);
             strType = shfi.szTypeName;
@@ -648,7 +648,7 @@ namespace JFolderTree
         public static int GetSmallIconIndex(string strPath)
         {
             SHFILEINFO sfi = new SHFILEINFO();
-            uint flags = 0x4000; // SHGFI_SYSICONINDEX
+            uint flags = (uint)SHGFI.SHGFI_SYSICONINDEX;
             IntPtr hSFIL = SHGetFileInfo(strPath, 0, out sfi, Marshal.SizeOf(sfi), flags);
             if (sfi.hIcon != IntPtr.Zero) DestroyIcon(sfi.hIcon);
             return sfi.iIcon;
@@ -715,27 +715,27 @@ namespace JFolderTree
                 uint iAttribs = 0x20038000; // SFGAO_FOLDER | SFGAO_SHARE | SFGAO_GHOSTED | SFGAO_LINK
                 sfParent.GetAttributesOf(1, ref pidl, ref iAttribs);
                 cDropFiles.ILFree(pidl);
-                intMask = 0x0002; // LVIF_IMAGE
+                intMask = (int)LVIF.LVIF_IMAGE;
 
                 if ((iAttribs & 0x00008000u) != 0) // SFGAO_GHOSTED
                 {
-                    intMask |= 0x0008; // LVIF_STATE
-                    intStateMask |= 0x0004; // LVIS_CUT
-                    intState |= 0x0004;
+                    intMask |= (int)LVIF.LVIF_STATE;
+                    intStateMask |= (int)LVIS.LVIS_CUT;
+                    intState |= (int)LVIS.LVIS_CUT;
                 }
                 if ((iAttribs & 0x00020000u) != 0) // SFGAO_SHARE
                 {
-                    intMask |= 0x0008;
-                    intState &= ~0x0F00; // LVIS_OVERLAYMASK
+                    intMask |= (int)LVIF.LVIF_STATE;
+                    intState &= ~(int)LVIS.LVIS_OVERLAYMASK;
                     intState |= INDEXTOOVERLAYMASK(1); // shared overlay
-                    intStateMask |= 0x0F00;
+                    intStateMask |= (int)LVIS.LVIS_OVERLAYMASK;
                 }
                 else if ((iAttribs & 0x00010000u) != 0) // SFGAO_LINK
                 {
-                    intMask |= 0x0008;
-                    intState &= ~0x0F00;
+                    intMask |= (int)LVIF.LVIF_STATE;
+                    intState &= ~(int)LVIS.LVIS_OVERLAYMASK;
                     intState |= INDEXTOOVERLAYMASK(2); // shortcut overlay
-                    intStateMask |= 0x0F00;
+                    intStateMask |= (int)LVIS.LVIS_OVERLAYMASK;
                 }
             }
         } //end of GetLVImageMask
@@ -780,29 +780,29 @@ namespace JFolderTree
             pidl = GetIDListFromPath(strPath, out sfParent);
             if (!(pidl == IntPtr.Zero))
             {
-                intMask = 0x0022; // TVIF_IMAGE | TVIF_SELECTEDIMAGE
+                intMask = (int)(TVIF.TVIF_IMAGE | TVIF.TVIF_SELECTEDIMAGE);
                 uint iAttribs = 0x20038000; // SFGAO_FOLDER | SFGAO_SHARE | SFGAO_GHOSTED | SFGAO_LINK
                 sfParent.GetAttributesOf(1, ref pidl, ref iAttribs);
                 cDropFiles.ILFree(pidl);
                 if ((iAttribs & 0x00008000u) != 0) // SFGAO_GHOSTED
                 {
-                    intMask |= 0x0008; // TVIF_STATE
-                    intStateMask |= 0x0004; // TVIS_CUT
-                    intState |= 0x0004;
+                    intMask |= (int)TVIF.TVIF_STATE;
+                    intStateMask |= (int)TVIS.TVIS_CUT;
+                    intState |= (int)TVIS.TVIS_CUT;
                 }
                 if ((iAttribs & 0x00020000u) != 0) // SFGAO_SHARE
                 {
-                    intMask |= 0x0008;
-                    intState &= ~0x0F00; // TVIS_OVERLAYMASK
+                    intMask |= (int)TVIF.TVIF_STATE;
+                    intState &= ~(int)TVIS.TVIS_OVERLAYMASK;
                     intState |= INDEXTOOVERLAYMASK(1); // shared overlay
-                    intStateMask |= 0x0F00;
+                    intStateMask |= (int)TVIS.TVIS_OVERLAYMASK;
                 }
                 else if ((iAttribs & 0x00010000u) != 0) // SFGAO_LINK
                 {
-                    intMask |= 0x0008;
-                    intState &= ~0x0F00;
+                    intMask |= (int)TVIF.TVIF_STATE;
+                    intState &= ~(int)TVIS.TVIS_OVERLAYMASK;
                     intState |= INDEXTOOVERLAYMASK(2); // shortcut overlay
-                    intStateMask |= 0x0F00;
+                    intStateMask |= (int)TVIS.TVIS_OVERLAYMASK;
                 }
             }
         } //end of GetTreeImageMask
@@ -1047,7 +1047,7 @@ namespace JFolderTree
         public static int SetLargeSystemImageList(ListView lv)
         {
             IntPtr himlLarge = GetLargeSystemImageList();
-            return SendMessage(lv.Handle, 0x1003, 0, himlLarge); // LVM_SETIMAGELIST, LVSIL_NORMAL
+            return SendMessage(lv.Handle, (int)LVM.LVM_SETIMAGELIST, (int)LVSIL.LVSIL_NORMAL, himlLarge);
         }
 
         /// <summary>
@@ -1058,7 +1058,7 @@ namespace JFolderTree
         public static int SetSmallSystemImageList(ListView lv)
         {
             IntPtr himlSmall = GetSmallSystemImageList();
-            return SendMessage(lv.Handle, 0x1003, 1, himlSmall); // LVM_SETIMAGELIST, LVSIL_SMALL
+            return SendMessage(lv.Handle, (int)LVM.LVM_SETIMAGELIST, (int)LVSIL.LVSIL_SMALL, himlSmall);
         }
 
         /// <summary>

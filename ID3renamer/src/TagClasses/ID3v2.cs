@@ -116,7 +116,7 @@ namespace ID3renamer.TagClasses
             headerByte.AddRange(Encoding.ASCII.GetBytes(ID3v2ID));
 
             //Add Version number
-            headerByte.AddRange(new byte[] { 0x03, 0x00 });
+            headerByte.AddRange(new byte[] { Version2_3, 0x00 });
 
             //Add Flags
             headerByte.Add(DefaultEncoding);
@@ -214,9 +214,9 @@ namespace ID3renamer.TagClasses
         {
             switch (frameEncoding)
             {
-                case 0x00:
+                case ISO88591Encoding:
                     return Encoding.GetEncoding("ISO-8859-1");    //latin1
-                case 0x01:
+                case UTF16Encoding:
                     return Encoding.GetEncoding("UTF-16");
                 case 0x02:
                     return Encoding.GetEncoding("UTF-16BE");
@@ -233,9 +233,9 @@ namespace ID3renamer.TagClasses
             if (frameEncoding == Encoding.GetEncoding("UTF-16BE"))
                 return 0x02;
             if (frameEncoding == Encoding.GetEncoding("UTF-16"))
-                return 0x01;
+                return UTF16Encoding;
 
-            return 0x00;   //latin1 as default
+            return ISO88591Encoding;   //latin1 as default
         }
 
         private void ReadFrames2(string fileName)
@@ -356,10 +356,10 @@ namespace ID3renamer.TagClasses
                     //ID3v2.4 uses sync-safe INT32 numbers, ID3v2.2 and v2.3 use normal INT24 numbers
                     switch (_tagInfo.Version)
                     {
-                        case 3:
+                        case Version2_3:
                             frameSize = ReadInt32(new byte[] {tagHeaderByte[4], tagHeaderByte[5], tagHeaderByte[6], tagHeaderByte[7]});
                             break;
-                        case 4:
+                        case Version2_4:
                             try
                             {
                                 frameSize = ReadInt28(new byte[] { tagHeaderByte[4], tagHeaderByte[5], tagHeaderByte[6], tagHeaderByte[7] });
@@ -397,7 +397,7 @@ namespace ID3renamer.TagClasses
             int result = ReadInt28(bytes);
             result = result + 10;   //add header size
             //add ID3v2 extended header
-            if ((header.Version == 4) && ((header.Flags & 0x10) != 0))
+            if ((header.Version == Version2_4) && ((header.Flags & 0x10) != 0))
             {
                 result = result + 10;   //4 byte extended header size + 6 bytes of extended header
             }
@@ -643,7 +643,7 @@ namespace ID3renamer.TagClasses
                 _frames.InsertTextValue("COMM", value, GetFrameEncoding(DefaultEncoding));
                 //add 4th byte in COMM frame empty or Default descriptor else WinPenPack Info 3.04 can't read the COMM frame 
                 //TagLib# v1.0 denie this, but I think that opening byte with value 0x00 is the best way to preserve compatibility with all ID3v2 editors
-                if (GetFrameEncodingNumber(_frames["COMM"].FrameEncoding) == 0x00)
+                if (GetFrameEncodingNumber(_frames["COMM"].FrameEncoding) == ISO88591Encoding)
                 {
                     _frames.InsertTextValue("COMM", "eng\0"+value, GetFrameEncoding(DefaultEncoding));   
                 }

@@ -26,57 +26,57 @@ namespace ID3renamer.Writing.Features
         {
             // A null slot leaves that tag field unassigned here; the slot order is 0 artist, 1
             // album, 2 title, 3 track, 4 year, 5 genre, 6 comment.
-            if (_fieldsTextsAndUsage[0] != null)
-                FileInfo.ID3v1.Artist = this.ReplaceChars(_fieldsTextsAndUsage[0]);
-            if (_fieldsTextsAndUsage[1] != null)
-                FileInfo.ID3v1.Album = this.ReplaceChars(_fieldsTextsAndUsage[1]);
-            if (_fieldsTextsAndUsage[2] != null)
-                FileInfo.ID3v1.Title = this.ReplaceChars(_fieldsTextsAndUsage[2]);
-            if (_fieldsTextsAndUsage[4] != null)
-                FileInfo.ID3v1.Year = this.ReplaceChars(_fieldsTextsAndUsage[4]);
-            if (_fieldsTextsAndUsage[3] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist] != null)
+                FileInfo.ID3v1.Artist = this.ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Album] != null)
+                FileInfo.ID3v1.Album = this.ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Album]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Title] != null)
+                FileInfo.ID3v1.Title = this.ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Title]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Year] != null)
+                FileInfo.ID3v1.Year = this.ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Year]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Track] != null)
             {
                 // ID3v1 stores the track as a byte, so the substituted text is parsed as an
                 // integer, "3/12" (number/total) as 3; text that fails to parse gives 0, and
                 // values above 255 wrap in the cast, so 300 becomes 44.
                 int trackInt = 0;
-                int.TryParse(ReplaceChars(_fieldsTextsAndUsage[3]).Split('/')[0], out trackInt);
+                int.TryParse(ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Track]).Split('/')[0], out trackInt);
                 FileInfo.ID3v1.Track = (byte)trackInt;
             }
-            if (_fieldsTextsAndUsage[5] != null)
-                FileInfo.ID3v1.GenreName = this.ReplaceChars(_fieldsTextsAndUsage[5]);
-            if (_fieldsTextsAndUsage[6] != null)
-                FileInfo.ID3v1.Comment = this.ReplaceChars(_fieldsTextsAndUsage[6]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Genre] != null)
+                FileInfo.ID3v1.GenreName = this.ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Genre]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Comment] != null)
+                FileInfo.ID3v1.Comment = this.ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Comment]);
         }
 
         protected override void FillTag2(MP3File FileInfo, int loopCounter)
         {
-            if (_fieldsTextsAndUsage[0] != null)
-                FileInfo.ID3v2.Artist = ReplaceChars(_fieldsTextsAndUsage[0]);
-            if (_fieldsTextsAndUsage[1] != null)
-                FileInfo.ID3v2.Album = ReplaceChars(_fieldsTextsAndUsage[1]);
-            if (_fieldsTextsAndUsage[2] != null)
-                FileInfo.ID3v2.Title = ReplaceChars(_fieldsTextsAndUsage[2]);
-            if (_fieldsTextsAndUsage[4] != null)
-                FileInfo.ID3v2.Year = ReplaceChars(_fieldsTextsAndUsage[4]);
-            if (_fieldsTextsAndUsage[3] != null)
-                FileInfo.ID3v2.Track = ReplaceChars(_fieldsTextsAndUsage[3]);
-            if (_fieldsTextsAndUsage[5] != null)
-                FileInfo.ID3v2.Genre = ReplaceChars(_fieldsTextsAndUsage[5]);
-            if (_fieldsTextsAndUsage[6] != null)
-                FileInfo.ID3v2.Comment = ReplaceChars(_fieldsTextsAndUsage[6]);
-            if (_fieldsTextsAndUsage[7] != null)
-                FileInfo.ID3v2.Composer = ReplaceChars(_fieldsTextsAndUsage[7]);
-            if (_fieldsTextsAndUsage[8] != null)
-                FileInfo.ID3v2.Copyright = ReplaceChars(_fieldsTextsAndUsage[8]);
-            if (_fieldsTextsAndUsage[9] != null)
-                FileInfo.ID3v2.Link = ReplaceChars(_fieldsTextsAndUsage[9]);
-            if (_fieldsTextsAndUsage[10] != null)
-                FileInfo.ID3v2.Language = ReplaceChars(_fieldsTextsAndUsage[10]);
-            if (_fieldsTextsAndUsage[11] != null)
-                FileInfo.ID3v2.Encoder = ReplaceChars(_fieldsTextsAndUsage[11]);
-            if (_fieldsTextsAndUsage[12] != null)
-                FileInfo.ID3v2.DiscNumber = ReplaceChars(_fieldsTextsAndUsage[12]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist] != null)
+                FileInfo.ID3v2.Artist = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Album] != null)
+                FileInfo.ID3v2.Album = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Album]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Title] != null)
+                FileInfo.ID3v2.Title = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Title]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Year] != null)
+                FileInfo.ID3v2.Year = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Year]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Track] != null)
+                FileInfo.ID3v2.Track = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Track]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Genre] != null)
+                FileInfo.ID3v2.Genre = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Genre]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Comment] != null)
+                FileInfo.ID3v2.Comment = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Comment]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Composer] != null)
+                FileInfo.ID3v2.Composer = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Composer]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Copyright] != null)
+                FileInfo.ID3v2.Copyright = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Copyright]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Link] != null)
+                FileInfo.ID3v2.Link = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Link]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Language] != null)
+                FileInfo.ID3v2.Language = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Language]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Encoder] != null)
+                FileInfo.ID3v2.Encoder = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Encoder]);
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.DiscNumber] != null)
+                FileInfo.ID3v2.DiscNumber = ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.DiscNumber]);
         }
 
         private string ReplaceChars(string s)

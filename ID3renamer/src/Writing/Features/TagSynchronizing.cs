@@ -76,24 +76,24 @@ namespace ID3renamer.Writing.Features
 
         void Synchronize1To2(ID3renamer.TagClasses.MP3File mf)
         {
-            if (_fieldsTextsAndUsage[2] != null) mf.ID3v2.Title = mf.ID3v1.Title;
-            if (_fieldsTextsAndUsage[0] != null) mf.ID3v2.Artist = mf.ID3v1.Artist;
-            if (_fieldsTextsAndUsage[1] != null) mf.ID3v2.Album = mf.ID3v1.Album;
-            if (_fieldsTextsAndUsage[4] != null) mf.ID3v2.Year = mf.ID3v1.Year;
-            if (_fieldsTextsAndUsage[6] != null) mf.ID3v2.Comment = mf.ID3v1.Comment;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Title] != null) mf.ID3v2.Title = mf.ID3v1.Title;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist] != null) mf.ID3v2.Artist = mf.ID3v1.Artist;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Album] != null) mf.ID3v2.Album = mf.ID3v1.Album;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Year] != null) mf.ID3v2.Year = mf.ID3v1.Year;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Comment] != null) mf.ID3v2.Comment = mf.ID3v1.Comment;
             // The numeric track becomes its decimal string, so 7 gives "7".
-            if (_fieldsTextsAndUsage[3] != null) mf.ID3v2.Track = mf.ID3v1.Track.ToString();
-            if (_fieldsTextsAndUsage[5] != null) mf.ID3v2.Genre = mf.ID3v1.GenreName;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Track] != null) mf.ID3v2.Track = mf.ID3v1.Track.ToString();
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Genre] != null) mf.ID3v2.Genre = mf.ID3v1.GenreName;
         }
 
         void Synchronize2To1(ID3renamer.TagClasses.MP3File mf)
         {
-            if (_fieldsTextsAndUsage[2] != null) mf.ID3v1.Title = mf.ID3v2.Title;
-            if (_fieldsTextsAndUsage[0] != null) mf.ID3v1.Artist = mf.ID3v2.Artist;
-            if (_fieldsTextsAndUsage[1] != null) mf.ID3v1.Album = mf.ID3v2.Album;
-            if (_fieldsTextsAndUsage[4] != null) mf.ID3v1.Year = mf.ID3v2.Year;
-            if (_fieldsTextsAndUsage[6] != null) mf.ID3v1.Comment = mf.ID3v2.Comment;
-            if (_fieldsTextsAndUsage[3] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Title] != null) mf.ID3v1.Title = mf.ID3v2.Title;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist] != null) mf.ID3v1.Artist = mf.ID3v2.Artist;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Album] != null) mf.ID3v1.Album = mf.ID3v2.Album;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Year] != null) mf.ID3v1.Year = mf.ID3v2.Year;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Comment] != null) mf.ID3v1.Comment = mf.ID3v2.Comment;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Track] != null)
             {
                 int n = 0;
                 // "3/12" (number/total) gives 3; other text leaves n at 0. The byte cast wraps
@@ -101,7 +101,7 @@ namespace ID3renamer.Writing.Features
                 int.TryParse(mf.ID3v2.Track.Split('/')[0], out n);
                 mf.ID3v1.Track = (byte)n;
             }
-            if (_fieldsTextsAndUsage[5] != null) mf.ID3v1.GenreName = mf.ID3v2.Genre;
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Genre] != null) mf.ID3v1.GenreName = mf.ID3v2.Genre;
         }
     }
 }
