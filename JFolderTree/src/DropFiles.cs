@@ -165,7 +165,7 @@ namespace JFolderTree
 
             // Write an extra null at end of pidl offsets
             UInt32 lngNull = 0;
-            writer.Write((UInt32)lngNull);
+            writer.Write(lngNull);
 
             // and finally write each idlist(pidl)
             for (iCount = 0; iCount < arrPIDLs.Length; iCount++)
@@ -179,9 +179,6 @@ namespace JFolderTree
         // construct and populate the CF_HDROP block
         private static MemoryStream FileListToDropFiles(string[] strFiles, POINT pt)
         {
-            // allocate the return data block
-            DataObject dataObj = new DataObject();
-
             // allocate temporary buffers
             int iCount = strFiles.GetUpperBound(0) + 1;
             

@@ -56,10 +56,7 @@ namespace JFolderTree
                     {
                         Icon ic = Icon.FromHandle(shfi.hIcon);
                         System.Drawing.IconConverter ic_convert = new System.Drawing.IconConverter();
-                        object icon_object = new object();
-                        Type type = typeof(System.Drawing.Image);
-                        icon_object = ic_convert.ConvertTo(ic, type);
-                        this.Image = (System.Drawing.Image)icon_object;
+                        this.Image = (System.Drawing.Image)ic_convert.ConvertTo(ic, typeof(System.Drawing.Image));
                     }
                 }
             }
@@ -197,11 +194,9 @@ namespace JFolderTree
             ArrayList alPIDLS = new ArrayList();
             int i;
             IntPtr ipFile = new IntPtr();
-            IntPtr[] ipRet = new IntPtr[0];
             string DirName = "";
             string FileName = "";
 
-            i = 0;
             for (i = 0; i <= strFiles.GetUpperBound(0); i++)
             {
                 cCommon.SplitObjectPath(strFiles[i], out DirName, out FileName);
@@ -295,8 +290,6 @@ namespace JFolderTree
             CMINVOKECOMMANDINFO info = new CMINVOKECOMMANDINFO();
             RECT r;
             IntPtr hMenu;
-
-            info = new CMINVOKECOMMANDINFO();
 
             icm3 = (IContextMenu3)iu;
             if (icm3 != null)

@@ -337,7 +337,7 @@ namespace JFolderTree
 
         public static void DisconnectNetworkDrive(IntPtr ipParent)
         {
-            int iRet = WNetDisconnectDialog(ipParent, 1);
+            WNetDisconnectDialog(ipParent, 1);
         }
 
         /// <summary>
@@ -369,7 +369,6 @@ namespace JFolderTree
         public static void DropFiles(IntPtr hwndParent, DragEventArgs dea, FileOps foAction, string strDestRoot)
         {
             string[] strFiles;
-            string[] s = dea.Data.GetFormats();
             string strFileList;
 
             if (dea.Data.GetDataPresent(DataFormats.Text, true))
@@ -432,7 +431,7 @@ namespace JFolderTree
             {
                 while (dblSizeInBytes > 1024)
                 {
-                    dblSizeInBytes = dblSizeInBytes / (double)1024; counter++;
+                    dblSizeInBytes = dblSizeInBytes / 1024; counter++;
                 }
             }
 
@@ -506,7 +505,6 @@ namespace JFolderTree
 
             IntPtr ParentIDList;
             IntPtr childpIDL = new IntPtr();
-            IntPtr[] cPIDL = new IntPtr[0];
             IShellFolder Desktop = null;
             REFIID iidShellFolder = new REFIID("000214E6-0000-0000-c000-000000000046");
             SHGetDesktopFolder(ref Desktop);
@@ -649,7 +647,7 @@ namespace JFolderTree
         {
             SHFILEINFO sfi = new SHFILEINFO();
             uint flags = (uint)SHGFI.SHGFI_SYSICONINDEX;
-            IntPtr hSFIL = SHGetFileInfo(strPath, 0, out sfi, Marshal.SizeOf(sfi), flags);
+            SHGetFileInfo(strPath, 0, out sfi, Marshal.SizeOf(sfi), flags);
             if (sfi.hIcon != IntPtr.Zero) DestroyIcon(sfi.hIcon);
             return sfi.iIcon;
         }
@@ -672,7 +670,6 @@ namespace JFolderTree
         public static string GetSpecialFolderPath(CSIDL SpecialFolder)
         {
             int dwFlags = 0;
-            IntPtr ppidl = IntPtr.Zero; // retrieved PIDL   
             StringBuilder strPath = new StringBuilder(MAX_PATH);
 
             int hRes = SHGetFolderPath(IntPtr.Zero, (int)SpecialFolder, IntPtr.Zero, dwFlags, strPath);
@@ -875,7 +872,7 @@ namespace JFolderTree
         /// <param name="ipParent">The parent folder</param>
         public static void MapNetworkDrive(IntPtr ipParent)
         {
-            int iRet = WNetConnectionDialog(ipParent, 1);
+            WNetConnectionDialog(ipParent, 1);
         }
 
         /// <summary>
@@ -1014,7 +1011,6 @@ namespace JFolderTree
         /// <returns>True if successful</returns>
         public static bool SendToRecycler(IntPtr hwnd, string strFileList)
         {
-            bool fOK;
             SHFILEOPSTRUCT shArgs = new SHFILEOPSTRUCT();
             int iRet;
             string strSource = strFileList + '\0';
@@ -1025,7 +1021,6 @@ namespace JFolderTree
             shArgs.fFlags = 0x0040 + 0x0100; // FOF_ALLOWUNDO + FOF_NOERRORUI
 
             iRet = SHFileOperation(ref shArgs);
-            fOK = (!shArgs.fAnyOperationsAborted);
             return (iRet == 0);
         }
 
@@ -1219,7 +1214,6 @@ namespace JFolderTree
             pInfo.RedirectStandardOutput = false;
             pInfo.UseShellExecute = true;
 
-            Process proc = new Process();
             try
             {
                 Process.Start(pInfo);

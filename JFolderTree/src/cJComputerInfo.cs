@@ -39,10 +39,7 @@ namespace JFolderTree
                     {
                         System.Drawing.Icon ico = System.Drawing.Icon.FromHandle(shfi.hIcon);
                         System.Drawing.IconConverter ic = new System.Drawing.IconConverter();
-                        object conv = new object();
-                        System.Type t = typeof(System.Drawing.Image);
-                        conv = ic.ConvertTo(ico, t);
-                        Image = (System.Drawing.Image)conv;
+                        Image = (System.Drawing.Image)ic.ConvertTo(ico, typeof(System.Drawing.Image));
                     }
                 }
             }

@@ -27,7 +27,7 @@ namespace JFolderTree
         {
             SHFILEINFO shfi = new SHFILEINFO();
             uint intFlags = (uint)(SHGFI.SHGFI_DISPLAYNAME | SHGFI.SHGFI_TYPENAME | SHGFI.SHGFI_SYSICONINDEX | SHGFI.SHGFI_ICON | SHGFI.SHGFI_ADDOVERLAYS | SHGFI.SHGFI_SMALLICON);
-            IntPtr hSuccess = cCommon.SHGetFileInfo(dInfo.FullName.ToString(), 0, out shfi, System.Runtime.InteropServices.Marshal.SizeOf(shfi), intFlags);
+            IntPtr hSuccess = cCommon.SHGetFileInfo(dInfo.FullName, 0, out shfi, System.Runtime.InteropServices.Marshal.SizeOf(shfi), intFlags);
             Path = dInfo.FullName;
             SortName = "0" + Path;
             Image = null;
@@ -44,10 +44,7 @@ namespace JFolderTree
                     {
                         System.Drawing.Icon ico = System.Drawing.Icon.FromHandle(shfi.hIcon);
                         System.Drawing.IconConverter ic = new System.Drawing.IconConverter();
-                        object conv = new object();
-                        System.Type t = typeof(System.Drawing.Image);
-                        conv = ic.ConvertTo(ico, t);
-                        Image = (System.Drawing.Image)conv;
+                        Image = (System.Drawing.Image)ic.ConvertTo(ico, typeof(System.Drawing.Image));
                     }
                 }
             }

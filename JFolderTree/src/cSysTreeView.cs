@@ -92,7 +92,7 @@ namespace JFolderTree
         {
             get
             {
-                return TVItemIsEditable((cTNode)SelectedCTNode);
+                return TVItemIsEditable(SelectedCTNode);
             }
         }
 
@@ -100,7 +100,7 @@ namespace JFolderTree
         {
             get
             {
-                return (cTNode)SelectedCTNode;
+                return SelectedCTNode;
             }
         }
 
@@ -448,9 +448,9 @@ namespace JFolderTree
                 {
                     strPath = dir.FullName;
                     if (foAction == FileOps.FO_JSHORTCUT)
-                        cCommon.CreateShortcuts((DragEventArgs)m_dea, strPath);
+                        cCommon.CreateShortcuts(m_dea, strPath);
                     else
-                        cCommon.DropFiles(this.Handle, (DragEventArgs)m_dea, foAction, strPath);
+                        cCommon.DropFiles(this.Handle, m_dea, foAction, strPath);
                     if (m_ctnDrop.Parent != null)
                     {
                         m_ctnDrop.Parent.Collapse();
@@ -520,7 +520,6 @@ namespace JFolderTree
                 return false;
             }
 
-            ctn = null;
             strPath = SelectedCTNode.Path;
             try
             {
@@ -587,13 +586,13 @@ namespace JFolderTree
         void TVSetIcon(cTNode tNode)
         {
             TVITEM tvItem = new TVITEM();
-            tvItem.hItem = (System.IntPtr)tNode.Handle;
+            tvItem.hItem = tNode.Handle;
             tvItem.mask = tNode.Mask;
             tvItem.state = tNode.State;
             tvItem.stateMask = tNode.StateMask;
             tvItem.iImage = tNode.ImageIndex;
             tvItem.iSelectedImage = tNode.SelectedImageIndex;
-            cCommon.SendMessage(this.Handle, (Int32)TVM_SETITEMW, 0, ref tvItem);
+            cCommon.SendMessage(this.Handle, TVM_SETITEMW, 0, ref tvItem);
         }
 
         private cTNode TVSetToPath(string strFQPath)
@@ -602,7 +601,7 @@ namespace JFolderTree
             if (strFQPath == "") return null;
             if (strFQPath == SystemInformation.ComputerName) return (cTNode)Nodes[0];
             BeginUpdate();
-            string[] sPath = strFQPath.Split((char)'\\');
+            string[] sPath = strFQPath.Split('\\');
             if (!sPath[0].EndsWith("\\")) sPath[0] = sPath[0] + "\\";
             ctn = (cTNode)m_htDrives[sPath[0]];
             if (ctn != null)

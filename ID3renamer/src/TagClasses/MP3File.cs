@@ -91,7 +91,7 @@ namespace ID3renamer.TagClasses
                     #region find the first frame
                     // Starts at the first byte after the ID3v2 tag when one exists, otherwise at
                     // offset 0.
-                    sReader.Seek((long) (_v2.Exists ? _v2.TagSize : 0), SeekOrigin.Begin);
+                    sReader.Seek(_v2.Exists ? _v2.TagSize : 0, SeekOrigin.Begin);
                     sReader.Read(frameHeader, 0, frameHeader.Length);
                     while (!IsValidFrame(frameHeader))
                     {
@@ -227,14 +227,14 @@ namespace ID3renamer.TagClasses
         {
             switch (position)
             {
-                case 1: return (b & (byte)128) != 0;
-                case 2: return (b & (byte)64) != 0;
-                case 3: return (b & (byte)32) != 0;
-                case 4: return (b & (byte)16) != 0;
-                case 5: return (b & (byte)8) != 0;
-                case 6: return (b & (byte)4) != 0;
-                case 7: return (b & (byte)2) != 0;
-                case 8: return (b & (byte)1) != 0;
+                case 1: return (b & 128) != 0;
+                case 2: return (b & 64) != 0;
+                case 3: return (b & 32) != 0;
+                case 4: return (b & 16) != 0;
+                case 5: return (b & 8) != 0;
+                case 6: return (b & 4) != 0;
+                case 7: return (b & 2) != 0;
+                case 8: return (b & 1) != 0;
             }
             throw new ArgumentOutOfRangeException();
         }

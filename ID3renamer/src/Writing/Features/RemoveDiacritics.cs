@@ -101,37 +101,37 @@ namespace ID3renamer.Writing.Features
         /// </summary>
         protected virtual void RemoveDiacFromTag1(ID3renamer.TagClasses.MP3File fileInfo)
         {
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Artist] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist] != null)
             {
                 fileInfo.ID3v1.Artist =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(fileInfo.ID3v1.Artist);
             }
 
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Album] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Album] != null)
             {
                 fileInfo.ID3v1.Album =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(fileInfo.ID3v1.Album);
             }
 
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Title] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Title] != null)
             {
                 fileInfo.ID3v1.Title =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(fileInfo.ID3v1.Title);
             }
 
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Year] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Year] != null)
             {
                 fileInfo.ID3v1.Year =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(fileInfo.ID3v1.Year);
             }
 
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Genre] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Genre] != null)
             {
                 fileInfo.ID3v1.GenreName =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(fileInfo.ID3v1.GenreName);
             }
 
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Comment] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Comment] != null)
             {
                 fileInfo.ID3v1.Comment =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(fileInfo.ID3v1.Comment);
@@ -144,79 +144,79 @@ namespace ID3renamer.Writing.Features
         /// </summary>
         protected virtual void RemoveDiacFromTag2(ID3renamer.TagClasses.MP3File FileInfo)
         {
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Artist] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist] != null)
             {
                 FileInfo.ID3v2.Artist =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Artist);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Album] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Album] != null)
             {
                 FileInfo.ID3v2.Album =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Album);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Title] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Title] != null)
             {
                 FileInfo.ID3v2.Title =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Title);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Year] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Year] != null)
             {
                 FileInfo.ID3v2.Year =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Year);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Track] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Track] != null)
             {
                 FileInfo.ID3v2.Track =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Track);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Genre] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Genre] != null)
             {
                 FileInfo.ID3v2.Genre =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Genre);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Comment] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Comment] != null)
             {
                 FileInfo.ID3v2.Comment =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Comment);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Composer] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Composer] != null)
             {
                 FileInfo.ID3v2.Composer =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Composer);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Copyright] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Copyright] != null)
             {
                 FileInfo.ID3v2.Copyright =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Copyright);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Link] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Link] != null)
             {
                 FileInfo.ID3v2.Link =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Link);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Language] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Language] != null)
             {
                 FileInfo.ID3v2.Language =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Language);
             }
             
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.Encoder] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Encoder] != null)
             {
                 FileInfo.ID3v2.Encoder =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.Encoder);
             }
 
-            if (_fieldsTextsAndUsage[(int)FieldsTextsAndUsage.DiscNumber] != null)
+            if (_fieldsTextsAndUsage[FieldsTextsAndUsage.DiscNumber] != null)
             {
                 FileInfo.ID3v2.DiscNumber =
                     ID3renamer.Utils.HelperStuff.RemoveDiacritics(FileInfo.ID3v2.DiscNumber);
