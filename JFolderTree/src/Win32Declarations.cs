@@ -103,7 +103,7 @@ namespace JFolderTree
     {
         FO_MOVE = 0x0001,
         FO_COPY = 0x0002,
-        Delete = 0x0003,
+        FO_DELETE = 0x0003,
         FO_JSHORTCUT = 0x0010
     }//end enum
     public static class WinMsgs

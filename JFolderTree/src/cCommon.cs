@@ -1016,7 +1016,7 @@ namespace JFolderTree
             string strSource = strFileList + '\0';
 
             shArgs.hwnd = hwnd;
-            shArgs.wFunc = (int)FileOps.Delete;
+            shArgs.wFunc = (int)FileOps.FO_DELETE;
             shArgs.pFrom = strSource + null;
             shArgs.fFlags = 0x0040 + 0x0100; // FOF_ALLOWUNDO + FOF_NOERRORUI
 
