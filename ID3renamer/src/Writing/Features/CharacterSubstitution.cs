@@ -24,8 +24,7 @@ namespace ID3renamer.Writing.Features
 
         protected override void FillTag1(MP3File FileInfo, int loopCounter)
         {
-            // A null slot leaves that tag field unassigned here; the slot order is 0 artist, 1
-            // album, 2 title, 3 track, 4 year, 5 genre, 6 comment.
+            // A null slot leaves that tag field unassigned here.
             if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist] != null)
                 FileInfo.ID3v1.Artist = this.ReplaceChars(_fieldsTextsAndUsage[FieldsTextsAndUsage.Artist]);
             if (_fieldsTextsAndUsage[FieldsTextsAndUsage.Album] != null)
